@@ -1,0 +1,53 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class FourthEpochWindow : MonoBehaviour
+{
+	public GameObject targetObj;
+
+	public float proximity;
+
+	private bool buttonOn;
+
+	private bool windowOn;
+
+	private Rect windowRect;
+
+	public FourthEpochWindow()
+	{
+		proximity = 3f;
+		windowRect = new Rect(1000f, 150f, 500f, 500f);
+	}
+
+	public virtual void Update()
+	{
+		// targetObj must be assigned; the buttons show only while the distance is strictly below
+		// proximity.
+		float num = Vector3.Distance(targetObj.transform.position, transform.position);
+		if (!(num >= proximity)) buttonOn = true; else buttonOn = false;
+	}
+
+	public virtual void OnGUI()
+	{
+		bool flag = true;
+		// The second button, despite its subject label, closes the window; leaving range closes it
+		// too.
+		if (buttonOn == flag)
+		{
+			if (GUI.Button(new Rect(500f, 25f, 500f, 30f), "4me Epoque")) windowOn = true;
+			if (GUI.Button(new Rect(500f, 50f, 500f, 30f), "LA TECHNOLOGIE")) windowOn = false;
+			// The returned rect is stored so the window keeps its position between frames.
+			if (windowOn == flag) windowRect = GUI.Window(0, windowRect, WindowFunction, "Information dans les programmes informatiques");
+		}
+		else windowOn = false;
+	}
+
+	public virtual void WindowFunction(int windowID)
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Has no members, so attaching it adds no behaviour.
+/// </summary>
+public class MouseLookIphone : UnityEngine.MonoBehaviour {
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class OpenEc1Page : MonoBehaviour
+{
+    public virtual void OnMouseDown()
+    {
+        // Web player builds open the page through page JavaScript; every other platform passes it
+        // to OpenURL.
+        if (((Application.platform == RuntimePlatform.OSXWebPlayer)
+            || (Application.platform == RuntimePlatform.WindowsWebPlayer)))
+        {
+            Application.ExternalEval("window.open('file:///Users/Fenvoria/EC1/ec1-wa-01.html');");
+        }
+        else
+        {
+            Application.OpenURL("file:///Users/Fenvoria/EC1/ec1-wa-01.html");
+        }
+        return;
+    }
+}
