@@ -109,7 +109,7 @@ if(!(this.mc.scroller.transform.localPosition.z <= this.MeshHideDistance * -1f))
 if(this.hideAllChildMesh)
 {
 this.rends=this.meshObject.GetComponentsInChildren(typeof(Renderer));
-for(int i=0;i < ((Array)this.rends).Length;i++)
+for(int i=0;i < ((System.Array)this.rends).Length;i++)
 {
 this.rends[i].renderer.enabled=false;
 }
@@ -122,7 +122,7 @@ else
 else if(this.hideAllChildMesh)
 {
 this.rends=this.meshObject.GetComponentsInChildren(typeof(Renderer));
-for(int j=0;j < ((Array)this.rends).Length;j++)
+for(int j=0;j < ((System.Array)this.rends).Length;j++)
 {
 this.rends[j].renderer.enabled=true;
 }

@@ -27,7 +27,7 @@ public class MouseLookRotator : MonoBehaviour
 		{
 			return;
 		}
-		if (axes == RotationAxesB2.MouseXAndY)
+		if (axes == RotationAxes2.MouseXAndY)
 		{
 			rotationX += Inputs.GetAxis("Horizontal") * SensibiliteChoix_x;
 			rotationY += Inputs.GetAxis("Vertical") * SensibiliteChoix_y;
@@ -39,7 +39,7 @@ public class MouseLookRotator : MonoBehaviour
 			// left.
 			transform.localRotation = originalRotation * xQuaternion * yQuaternion;
 		}
-		else if (axes == RotationAxesB2.MouseX)
+		else if (axes == RotationAxes2.MouseX)
 		{
 			rotationX += Inputs.GetAxis("Horizontal") * SensibiliteChoix_x;
 			rotationX = ClampAngle(rotationX, minimumX, maximumX);
@@ -88,7 +88,7 @@ public class MouseLookRotator : MonoBehaviour
 	
 	public MouseLookRotator()
 	{
-		axes = RotationAxesB2.MouseXAndY;
+		axes = RotationAxes2.MouseXAndY;
 		// Time.deltaTime is read once at construction, so this stays fixed rather than scaling
 		// with each frame.
 		SensibiliteX = Time.deltaTime * 3;
@@ -100,7 +100,7 @@ public class MouseLookRotator : MonoBehaviour
 		RotationSliderValue = 2f;
 	}
 	
-	public RotationAxesB2 axes;
+	public RotationAxes2 axes;
 	public float SensibiliteX;
 	public float SensibiliteY;
 	public float minimumX;

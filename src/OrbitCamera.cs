@@ -1,5 +1,5 @@
 [System.Serializable]
-public class Camera : UnityEngine.MonoBehaviour
+public class OrbitCamera : UnityEngine.MonoBehaviour
 {
     public UnityEngine.Transform target;
 

@@ -1,0 +1,224 @@
+// Stand-in for the Unity 4 engine (not the real thing): rendering, sound, camera and effect
+// components as plain stored state; what is an outside effect (playing, capturing) is printed.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Shader : Object
+    {
+        public static Shader Find(string name) { return new Shader { name = name }; }
+    }
+
+    public class Material : Object
+    {
+        readonly Dictionary<string, object> props = new Dictionary<string, object>();
+        public Shader shader;
+        public Material() { name = "Default-Material"; }
+        public Material(Shader shader) { this.shader = shader; }
+        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
+        public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
+        public Color GetColor(string n) { object v; return props.TryGetValue(n, out v) ? (Color)v : Color.white; }
+        public void SetColor(string n, Color c) { props[n] = c; }
+        public Texture GetTexture(string n) { object v; return props.TryGetValue(n, out v) ? (Texture)v : null; }
+        public void SetTexture(string n, Texture t) { props[n] = t; }
+        public Vector4 GetVector(string n) { object v; return props.TryGetValue(n, out v) ? (Vector4)v : new Vector4(0, 0, 0, 0); }
+        public void SetVector(string n, Vector4 v) { props[n] = v; }
+        internal Material Copy()
+        {
+            Material m = new Material { name = name, shader = shader };
+            foreach (KeyValuePair<string, object> p in props) m.props[p.Key] = p.Value;
+            return m;
+        }
+    }
+
+    public class ProceduralMaterial : Material
+    {
+        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+        public bool HasProceduralProperty(string inputName) { return floats.ContainsKey(inputName); }
+        public void SetProceduralFloat(string inputName, float value) { floats[inputName] = value; }
+        public float GetProceduralFloat(string inputName) { float v; return floats.TryGetValue(inputName, out v) ? v : 0; }
+        public void RebuildTextures() { Engine.Print("ProceduralMaterial.RebuildTextures " + name); }
+    }
+
+    public class Renderer : Component
+    {
+        Material shared = new Material(), instance;
+        public bool enabled = true;
+        public bool isVisible { get { return enabled; } }
+        public Material sharedMaterial { get { return shared; } set { shared = value; instance = null; } }
+        // Reading material makes this renderer's own copy, as the engine does.
+        public Material material
+        {
+            get { if (instance == null && shared != null) instance = shared.Copy(); return instance; }
+            set { instance = value; shared = value; }
+        }
+    }
+    public class MeshRenderer : Renderer { }
+    public class MeshFilter : Component { }
+
+    public class Texture : Object
+    {
+        public virtual int width { get; set; }
+        public virtual int height { get; set; }
+    }
+
+    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
+
+    public class Texture2D : Texture
+    {
+        // A 1x1 transparent PNG: the blank placeholder picture.
+        internal static readonly byte[] BlankPng = Convert.FromBase64String(
+            "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
+        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+        public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
+    }
+
+    public class Cubemap : Texture
+    {
+        public Cubemap(int size, TextureFormat format, bool mipmap) { width = height = size; }
+    }
+
+    public class AudioClip : Object
+    {
+        public float length { get; internal set; }
+        public bool isReadyToPlay { get; internal set; }
+    }
+
+    // A clip or movie that plays for its length, then stops by itself unless it loops.
+    internal class Playhead
+    {
+        internal bool playing, paused;
+        internal float position;
+    }
+
+    public class AudioSource : Behaviour, Engine.IPlayable
+    {
+        readonly Playhead head = new Playhead();
+        public AudioClip clip;
+        public bool loop;
+        public float volume = 1;
+        public bool playOnAwake = true;
+        public bool isPlaying { get { return head.playing && !head.paused; } }
+        string What { get { return "AudioSource " + name + " [" + (clip == null ? "no clip" : clip.name) + "]"; } }
+        public void Play()
+        {
+            Engine.Print(What + " Play");
+            if (!head.paused) head.position = 0;
+            head.playing = true; head.paused = false;
+            if (!Engine.playing.Contains(this)) Engine.playing.Add(this);
+        }
+        public void Pause() { Engine.Print(What + " Pause"); if (head.playing) head.paused = true; }
+        public void Stop() { Engine.Print(What + " Stop"); head.playing = head.paused = false; head.position = 0; }
+        public void PlayOneShot(AudioClip oneShot) { Engine.Print("AudioSource " + name + " PlayOneShot [" + (oneShot == null ? "no clip" : oneShot.name) + "]"); }
+        bool Engine.IPlayable.Advance(float dt)
+        {
+            if (destroyed || !head.playing) return false;
+            if (head.paused) return true;
+            head.position += dt;
+            if (clip == null || loop || head.position < clip.length) return true;
+            head.playing = false;
+            Engine.Print(What + " ended");
+            return false;
+        }
+    }
+
+    public static class AudioListener
+    {
+        public static float volume { get; set; }
+    }
+
+    public class MovieTexture : Texture, Engine.IPlayable
+    {
+        readonly Playhead head = new Playhead();
+        public bool loop;
+        public AudioClip audioClip { get; internal set; }
+        public float duration { get; internal set; }
+        internal bool ready;
+        public bool isReadyToPlay { get { return ready; } }
+        public bool isPlaying { get { return head.playing && !head.paused; } }
+        public void Play()
+        {
+            Engine.Print("MovieTexture " + name + " Play");
+            if (!head.paused) head.position = 0;
+            head.playing = true; head.paused = false;
+            if (!Engine.playing.Contains(this)) Engine.playing.Add(this);
+        }
+        public void Pause() { Engine.Print("MovieTexture " + name + " Pause"); if (head.playing) head.paused = true; }
+        public void Stop() { Engine.Print("MovieTexture " + name + " Stop"); head.playing = head.paused = false; head.position = 0; }
+        bool Engine.IPlayable.Advance(float dt)
+        {
+            if (!head.playing) return false;
+            if (head.paused) return true;
+            head.position += dt;
+            if (loop || head.position < duration) return true;
+            head.playing = false;
+            Engine.Print("MovieTexture " + name + " ended");
+            return false;
+        }
+    }
+
+    public class Camera : Behaviour
+    {
+        internal static Camera mainOverride;
+        public float fieldOfView = 60;
+        public float nearClipPlane = 0.3f;
+
+        public static Camera main
+        {
+            get
+            {
+                foreach (GameObject g in Engine.objects)
+                    if (Engine.Live(g) && g.tag == "MainCamera")
+                        foreach (Component c in g.components) if (c is Camera && ((Camera)c).enabled) return (Camera)c;
+                return null;
+            }
+        }
+
+        public Ray ViewportPointToRay(Vector3 p)
+        {
+            float tan = (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2);
+            float aspect = (float)Screen.width / Screen.height;
+            Vector3 dir = new Vector3((p.x * 2 - 1) * tan * aspect, (p.y * 2 - 1) * tan, 1);
+            return new Ray(transform.position, transform.TransformDirection(dir));
+        }
+        public Ray ScreenPointToRay(Vector3 p) { return ViewportPointToRay(new Vector3(p.x / Screen.width, p.y / Screen.height, 0)); }
+        public bool RenderToCubemap(Cubemap cubemap, int faceMask)
+        {
+            Engine.Print("Camera " + name + " RenderToCubemap " + faceMask);
+            return true;
+        }
+    }
+
+    public class Light : Behaviour
+    {
+        public float intensity = 1;
+        public Color color = Color.white;
+    }
+
+    public class GUIElement : Behaviour { }
+
+    public class GUITexture : GUIElement
+    {
+        public Texture texture;
+    }
+
+    public class GUIText : GUIElement
+    {
+        public string text = "";
+        public Material material = new Material();
+    }
+
+    public class ParticleEmitter : Component
+    {
+        public bool emit = true;
+        public float minEmission, maxEmission;
+        public void Emit() { Engine.Print("ParticleEmitter " + name + " Emit"); }
+    }
+
+    public class Animation : Behaviour
+    {
+        public bool Play(string clip) { Engine.Print("Animation " + name + " Play " + clip); return true; }
+        public void Stop(string clip) { Engine.Print("Animation " + name + " Stop " + clip); }
+    }
+}
