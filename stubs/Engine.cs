@@ -153,7 +153,7 @@ namespace UnityEngine
                     bool script = from is MonoBehaviour;
                     if (t == typeof(MonoBehaviour)) continue;
                     if (script && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
-                    if (f.IsNotSerialized || f.IsInitOnly) continue;
+                    if (f.GetCustomAttribute<NonSerializedAttribute>() != null || f.IsInitOnly) continue;
                     object v = f.GetValue(from);
                     Object mapped;
                     if (v is Object && map.TryGetValue((Object)v, out mapped)) v = mapped;
@@ -280,10 +280,11 @@ namespace UnityEngine
             if (m != null) Invoke(c, m, null);
         }
 
-        /// <summary>Sends a message as the engine does (to one object, with or without an argument).</summary>
+        /// <summary>Sends a message as the engine does its own events (to one object, with or without an
+        /// argument; no receiver is no error).</summary>
         public static void SendMessage(GameObject g, string name, object value, bool hasValue)
         {
-            Send(g, name, value, hasValue, true);
+            Send(g, name, value, hasValue, false);
         }
 
         /// <summary>Sends a message to every live object, as the engine does for network events.</summary>

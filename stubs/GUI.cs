@@ -148,7 +148,6 @@ namespace UnityEngine
 
     public static class GUILayout
     {
-        static int line;
         public static void Label(string text)
         {
             GUI.Label(new Rect(0, 0, 0, 0), text);

@@ -1,0 +1,18 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Runs host commands, as the start does, and returns what the engine printed.</summary>
+static class Run
+{
+    public static string Commands(string commands)
+    {
+        StringWriter output = new StringWriter();
+        Engine.Out = output;
+        new Host().Run(commands);
+        return output.ToString();
+    }
+}
