@@ -47,7 +47,7 @@ public class AudioVideoPlayButton : UnityEngine.MonoBehaviour
 		{
 			// This is a late-bound call by name, so a renamed or missing method fails at run time,
 			// not at compile time.
-			UnityScript.Lang.UnityRuntimeServices.Invoke(script, "MovieController", new object[] { 1 }, typeof(UnityEngine.MonoBehaviour));
+			UnityScript.Lang.UnityRuntimeServices.Invoke(script, "AudioVideoController", new object[] { 1 }, typeof(UnityEngine.MonoBehaviour));
 			rollover = 0;
 		}
 	}

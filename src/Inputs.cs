@@ -192,7 +192,10 @@ public class Inputs : MonoBehaviour
 		// When another Inputs exists, this object's own GameObject is destroyed.
 		foreach(Inputs obj in objs) // if there are more copies of the script there will be destroyed
 			if(obj != this)
+			{
 				GameObject.Destroy(gameObject);
+				return;
+			}
 		GameObject.DontDestroyOnLoad(gameObject); // to remain after changing levels
 		enableIpod = ipodEnableOnStart;
 		currentInput = new UnityScript.Lang.Array();

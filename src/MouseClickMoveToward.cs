@@ -4,6 +4,8 @@ public class MouseClickMoveToward : MonoBehaviour {
 public int smooth;
 private Vector3 targetPosition;
 
+void Start(){targetPosition = transform.position;}
+
 void Update(){
 if (Input.GetKeyDown(KeyCode.Mouse0)) {
 		// Clicks are projected onto the horizontal plane at this object's height.

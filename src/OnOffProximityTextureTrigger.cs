@@ -30,7 +30,6 @@ public class OnOffProximityTextureTrigger : MonoBehaviour
 		if (!(num >= proximity))
 		{
 			buttonOn = true;
-			GUI.DrawTexture(new Rect(900f, 10f, 650f, 450f), aTexture, ScaleMode.StretchToFill, true, 2f);
 		}
 		else buttonOn = false;
 	}

@@ -17,7 +17,7 @@ public class OpenSiteWebLinkOnMouseDown : UnityEngine.MonoBehaviour
 		// In the web player the window is opened through a javascript: URL handed to OpenURL.
 		if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.OSXWebPlayer
 			|| UnityEngine.Application.platform == UnityEngine.RuntimePlatform.WindowsWebPlayer)
-			UnityEngine.Application.OpenURL("javascript:void(window.open('http://www.example.com/'))");
+			UnityEngine.Application.OpenURL("javascript:void(window.open('" + siteweb + "'))");
 		else
 		{
 			UnityEngine.Debug.Log("livre en mode editeur");

@@ -16,9 +16,12 @@ private bool buttonOn;
 	
 	float dist = Vector3.Distance(targetObj.transform.position, transform.position);
 	// mainTexture must be a MovieTexture or the cast throws.
-	if (dist < proximity)
+	// Toggles once as the target comes near and once as it goes away; buttonOn holds whether it was near.
+	if ((dist < proximity) != buttonOn) {
+	buttonOn = dist < proximity;
 	if (((MovieTexture)renderer.material.mainTexture).isPlaying) ((MovieTexture)renderer.material.mainTexture).Pause();
 	else ((MovieTexture)renderer.material.mainTexture).Play();
+	}
 	
 	}
 

@@ -24,11 +24,11 @@ public class Tilt : UnityEngine.MonoBehaviour {
 
     /// <summary>
     /// Both messages go to the main camera's object, so MultiPit must sit there. Next gets the
-    /// object that entered, then this board is destroyed.
+    /// transform of the object that entered, then this board is destroyed.
     /// </summary>
     public virtual void OnTriggerEnter(UnityEngine.Collider info)
     {
-        ((UnityEngine.Component)UnityEngine.Camera.main).SendMessage("Next", ((UnityEngine.Component)info).gameObject);
+        ((UnityEngine.Component)UnityEngine.Camera.main).SendMessage("Next", ((UnityEngine.Component)info).transform);
         ((UnityEngine.Component)UnityEngine.Camera.main).SendMessage("DestroyMe", this.gameObject);
     }
 }

@@ -22,7 +22,6 @@ public class Audiocontroller : UnityEngine.MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		string url = "http://www.artist-site.example/snd/Thanatos.ogg";
 		www = new WWW(url);
 		// Start runs as a coroutine; yielding the WWW waits for the download before the clip is
 		// assigned.

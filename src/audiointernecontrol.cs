@@ -65,11 +65,11 @@ public class audiointernecontrol : MonoBehaviour
 	}
 	public virtual void OnMouseDown()
 	{
-		if (RuntimeServices.EqualityOperator(this.isplaying, 2))
+		if (this.isplaying)
 		{
 			this.AudioController(2);
 		}
-		else if (RuntimeServices.EqualityOperator(this.isplaying, 0))
+		else if (!this.isplaying)
 		{
 			this.AudioController(1);
 		}

@@ -28,7 +28,7 @@ public class audiointernecontrol_pause : MonoBehaviour
 		this.transform.localScale = this.transform.localScale * 0.9f;
 		UnityRuntimeServices.Invoke(this.script, "AudioController", new object[]
 		{
-			RuntimeServices.EqualityOperator(this.script.isplaying, 2) ? (2) : (1)
+			this.script.isplaying ? (2) : (1)
 		}, typeof(MonoBehaviour));
 	}
 	public virtual void OnMouseUp()

@@ -17,7 +17,7 @@ public class audiointernecontrol_play : MonoBehaviour
 		// A press shrinks the button to 90%. OnMouseUp divides by 0.9 to restore it, so keep both
 		// factors equal.
 		transform.localScale = (Vector3) (transform.localScale * 0.9f);
-		UnityRuntimeServices.Invoke(script, "audiointernecontrol", new object[]{1}, typeof(MonoBehaviour));
+		UnityRuntimeServices.Invoke(script, "AudioController", new object[]{1}, typeof(MonoBehaviour));
 	}
 	
 	public virtual void Update()

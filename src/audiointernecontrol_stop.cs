@@ -16,7 +16,7 @@ public class audiointernecontrol_stop : MonoBehaviour
 		// A press shrinks the button to 90%. OnMouseUp divides by 0.9 to restore it, so keep both
 		// factors equal.
 		transform.localScale = (Vector3) (transform.localScale * 0.9f);
-		UnityRuntimeServices.Invoke(script, "audiointernecontrol", new object[]{0}, typeof(MonoBehaviour));
+		UnityRuntimeServices.Invoke(script, "AudioController", new object[]{0}, typeof(MonoBehaviour));
 		// Every EcouteBroadcast handler on this object and its children receives 0.
 		BroadcastMessage("EcouteBroadcast", 0);
 	}

@@ -171,7 +171,6 @@ public class audiovideocontroller : UnityEngine.MonoBehaviour
 	
 	public virtual /*UnityEngine.*/void OnMouseDown()
 	{
-		((UnityEngine.Component)this).audio.clip = Movie.audioClip;
 		if (isplaying == 2)
 		{
 			AudioVideoController(2);

@@ -183,7 +183,6 @@ public class audiovideocontroller_TextDynUrl : UnityEngine.MonoBehaviour
 	
 	public virtual /*UnityEngine.*/void OnMouseDown()
 	{
-		((UnityEngine.Component)this).audio.clip = Movie.audioClip;
 		if (isplaying == 2)
 		{
 			AudioVideoController(2);

@@ -1,12 +1,12 @@
 using System;
 
 /// <summary>
-/// This object drives audiovideocontroller, not the TextDynUrl variant.
+/// This object drives audiovideocontroller_TextDynUrl, as its pause partner does.
 /// </summary>
 [Serializable]
 public class audiovideocontroller_TextDynUrl_playNRsz_OnTrigger : UnityEngine.MonoBehaviour
 {
-	private audiovideocontroller script;
+	private audiovideocontroller_TextDynUrl script;
 	public UnityEngine.Transform objet;
 	public UnityEngine.GameObject Target;
 	public int videochargee;
@@ -14,7 +14,7 @@ public class audiovideocontroller_TextDynUrl_playNRsz_OnTrigger : UnityEngine.Mo
 	public int rollover;
 	public virtual /*UnityEngine.*/void Start()
 	{
-		script = (audiovideocontroller)(object)Target.GetComponent("audiovideocontroller");
+		script = (audiovideocontroller_TextDynUrl)(object)Target.GetComponent("audiovideocontroller_TextDynUrl");
 		videochargee = 0;
 	}
 	

@@ -23,8 +23,8 @@ public class audiovideocontroller_TextDynUrl_stop : MonoBehaviour
     {
         this.renderer.material.color = Color.green;
         transform.localScale = transform.localScale * 0.9f;
-        // Invokes the method of that name, with 0, on every component of Target's object.
-        script.SendMessage("audiovideocontroller_TextDynUrl", 0);
+        // 0 stops the screen.
+        script.AudioVideoController(0);
     }
     public virtual void OnMouseUp()
     {
