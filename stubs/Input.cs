@@ -149,6 +149,7 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         public string text { get; internal set; }
+        public override string ToString() { return text; }
     }
 
     public static class Resources

@@ -10,9 +10,11 @@ static class Run
 {
     public static string Commands(string commands)
     {
+        Environment.SetEnvironmentVariable("WWW_ROOT", Path.Combine(AppContext.BaseDirectory, "data"));
+        Environment.SetEnvironmentVariable("UNITY_PLATFORM", null);
         StringWriter output = new StringWriter();
         Engine.Out = output;
         new Host().Run(commands);
-        return output.ToString();
+        return output.ToString().Replace("\r", "");
     }
 }
