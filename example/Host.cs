@@ -194,8 +194,9 @@ public class Host
         if (t == typeof(Transform)) return Obj(s).transform;
         if (t == typeof(Collision)) return new Collision(Obj(s).collider);
         if (typeof(Component).IsAssignableFrom(t)) return Obj(s).GetComponent(t);
-        if (t == typeof(MovieTexture)) return new WWW(s).movie;
-        if (t == typeof(AudioClip)) return new WWW(s).audioClip;
+        if (t == typeof(MovieTexture)) return new WWW(s).Load().movie;
+        if (t == typeof(AudioClip)) return new WWW(s).Load().audioClip;
+        if (typeof(Texture).IsAssignableFrom(t) && s.Contains("://")) return new WWW(s).Load().movie;
         if (typeof(Texture).IsAssignableFrom(t))
         {
             // NAME or NAME:WIDTHxHEIGHT, a blank picture.

@@ -36,7 +36,7 @@ public class AudioVideoPlayButton : UnityEngine.MonoBehaviour
 		// that window.
 		UnityEngine.Object.Destroy(gameObject, 10);
 		// The first touch wakes the target through SendMessage; later touches go to
-		// MovieController.
+		// AudioVideoController.
 		if (videochargee == 0)
 		{
 			Target.SendMessage("reveilleAudioVideo");

@@ -149,7 +149,7 @@ namespace UnityEngine
         bool Engine.IPlayable.Advance(float dt)
         {
             if (!head.playing) return false;
-            if (head.paused) return true;
+            if (head.paused || !ready) return true;
             head.position += dt;
             if (loop || head.position < duration) return true;
             head.playing = false;

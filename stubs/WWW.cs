@@ -40,6 +40,13 @@ namespace UnityEngine
             return Path.Combine(root, uri.Host, Uri.UnescapeDataString(uri.AbsolutePath).TrimStart('/'));
         }
 
+        /// <summary>Host: the whole download at once, as for an asset the engine loads with the scene.</summary>
+        public WWW Load()
+        {
+            while (!isDone) Advance();
+            return this;
+        }
+
         // Half the bytes arrive each frame; a missing file fails on the first.
         internal void Advance()
         {
