@@ -14,7 +14,7 @@ namespace UnityEngine
     {
         readonly Dictionary<string, object> props = new Dictionary<string, object>();
         public Shader shader;
-        public Material() { name = "Default-Material"; }
+        public Material() { name = "Default-Material"; shader = Shader.Find("Diffuse"); }
         public Material(Shader shader) { this.shader = shader; }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
