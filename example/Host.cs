@@ -112,7 +112,7 @@ public class Host
         }
     }
 
-    // object NAME [at x,y,z] [rot x,y,z] [scale x,y,z] [tag T] [layer N] [parent P] [inactive]
+    // object NAME [at x,y,z] [rot x,y,z] [scale x,y,z] [tag T] [layer N] [parent P] [inactive] [prefab]
     void MakeObject(List<string> w)
     {
         GameObject g = new GameObject(w[1]);
@@ -128,6 +128,7 @@ public class Host
                 case "layer": g.layer = int.Parse(w[++i]); break;
                 case "parent": g.transform.parent = Obj(w[++i]).transform; break;
                 case "inactive": g.SetActive(false); break;
+                case "prefab": g.isPrefab = true; break;
                 default: throw new ArgumentException("unknown object option " + w[i]);
             }
         }

@@ -63,7 +63,7 @@ namespace UnityEngine
         }
 
         // ---- finding ----
-        internal static bool Live(GameObject g) { return !g.destroyed && g.activeInHierarchy; }
+        internal static bool Live(GameObject g) { return !g.destroyed && !g.transform.root.gameObject.isPrefab && g.activeInHierarchy; }
         internal static GameObject Find(string name)
         {
             foreach (GameObject g in objects) if (Live(g) && g.name == name) return g;
@@ -74,7 +74,11 @@ namespace UnityEngine
         {
             List<Object> found = new List<Object>();
             foreach (GameObject g in objects.ToArray())
-                if (Live(g)) foreach (Component c in g.components) if (!c.destroyed && type.IsInstanceOfType(c)) found.Add(c);
+                if (Live(g))
+                {
+                    if (type == typeof(GameObject)) found.Add(g);
+                    foreach (Component c in g.components) if (!c.destroyed && type.IsInstanceOfType(c)) found.Add(c);
+                }
             Array result = Array.CreateInstance(type, found.Count);
             for (int i = 0; i < found.Count; i++) result.SetValue(found[i], i);
             return (Object[])result;
@@ -94,6 +98,7 @@ namespace UnityEngine
                 GameObject copy = (GameObject)Clone(c.gameObject);
                 return copy.components[c.gameObject.components.IndexOf(c)];
             }
+            if (original is Material) return ((Material)original).Copy();
             if (!(original is GameObject))
             {
                 Object o = (Object)typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(original, null);

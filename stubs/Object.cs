@@ -49,6 +49,8 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelf = true;
+        /// <summary>Host: a template that only Instantiate copies (a prefab), not part of the scene.</summary>
+        public bool isPrefab;
         public string tag = "Untagged";
         public int layer;
         public Transform transform { get; private set; }
