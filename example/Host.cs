@@ -66,12 +66,15 @@ public class Host
             case "object": MakeObject(w); break;
             case "add":
                 {
-                    Component c = Obj(w[1]).AddComponent(Engine.TypeByName(w[2]));
-                    foreach (string assignment in w.Skip(3))
+                    // The members given here are the scene's saved values: set before Awake.
+                    Engine.AddComponent(Obj(w[1]), Engine.TypeByName(w[2]), c =>
                     {
-                        int eq = assignment.IndexOf('=');
-                        SetPath(c, assignment.Substring(0, eq).Split('.'), 0, assignment.Substring(eq + 1));
-                    }
+                        foreach (string assignment in w.Skip(3))
+                        {
+                            int eq = assignment.IndexOf('=');
+                            SetPath(c, assignment.Substring(0, eq).Split('.'), 0, assignment.Substring(eq + 1));
+                        }
+                    });
                     break;
                 }
             case "set":
@@ -217,10 +220,12 @@ public class Host
             return a;
         }
         if (t == typeof(GUIStyle)) return new GUIStyle(s);
-        if (typeof(Object).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null)
+        if (typeof(Object).IsAssignableFrom(t))
         {
-            Object o = (Object)Activator.CreateInstance(t);
-            o.name = s;
+            // NAME, or CLASS:NAME for a kind of t, such as ProceduralMaterial:Dirt for a Material.
+            string[] parts = s.Split(':');
+            Object o = (Object)Activator.CreateInstance(parts.Length > 1 ? Engine.TypeByName(parts[0]) : t);
+            o.name = parts[parts.Length - 1];
             return o;
         }
         if (s == "new") return Activator.CreateInstance(t);
@@ -268,10 +273,14 @@ public class Host
     {
         if (w.Count == 2 && w[1].Contains('.') && !named.ContainsKey(w[1]) && GameObject.Find(w[1]) == null)
         {
+            // The longest leading part that names a class; then its static field or property.
             string[] p = w[1].Split('.');
-            FieldInfo f = Engine.TypeByName(p[0]).GetField(p[1]);
-            object v = f.GetValue(null);
-            for (int i = 2; i < p.Length; i++) v = Get(v, p[i]);
+            int at = p.Length - 1;
+            while (at > 1 && ClassNamed(string.Join(".", p.Take(at))) == null) at--;
+            Type type = Engine.TypeByName(string.Join(".", p.Take(at)));
+            MemberInfo m = (MemberInfo)type.GetField(p[at]) ?? type.GetProperty(p[at]);
+            object v = m is FieldInfo ? ((FieldInfo)m).GetValue(null) : ((PropertyInfo)m).GetValue(null);
+            for (int i = at + 1; i < p.Length; i++) v = Get(v, p[i]);
             Engine.Print(w[1] + " = " + Format(v));
             return;
         }
@@ -289,6 +298,12 @@ public class Host
         if (value == null) { Engine.Print(w[1] + " has no " + path[0]); return; }
         for (int i = 1; i < path.Length; i++) value = Get(value, path[i]);
         Engine.Print(w[1] + " " + w[2] + " = " + Format(value));
+    }
+
+    static Type ClassNamed(string name)
+    {
+        try { return Engine.TypeByName(name); }
+        catch (ArgumentException) { return null; }
     }
 
     static string Format(object v)

@@ -35,7 +35,8 @@ namespace UnityEngine
     public class ProceduralMaterial : Material
     {
         readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-        public bool HasProceduralProperty(string inputName) { return floats.ContainsKey(inputName); }
+        // A stand-in substance has every input that is asked for.
+        public bool HasProceduralProperty(string inputName) { return true; }
         public void SetProceduralFloat(string inputName, float value) { floats[inputName] = value; }
         public float GetProceduralFloat(string inputName) { float v; return floats.TryGetValue(inputName, out v) ? v : 0; }
         public void RebuildTextures() { Engine.Print("ProceduralMaterial.RebuildTextures " + name); }

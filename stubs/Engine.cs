@@ -50,16 +50,33 @@ namespace UnityEngine
             throw new ArgumentException("No class named " + name);
         }
 
-        internal static Component AddComponent(GameObject go, Type type)
+        /// <summary>Adds a component; init (the host's) sets its saved values before Awake, as a scene does.</summary>
+        public static Component AddComponent(GameObject go, Type type, Action<Component> init)
         {
             foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
-                if (go.GetComponent(rc.m_Type0) == null) AddComponent(go, rc.m_Type0);
+                if (go.GetComponent(rc.m_Type0) == null) AddComponent(go, rc.m_Type0, null);
             Component c = (Component)Activator.CreateInstance(type, true);
             c.owner = go;
             go.components.Add(c);
+            if (c is MonoBehaviour) SerializedDefaults(c);
+            if (init != null) init(c);
             Call(c, "Awake");
             if (!(c is Behaviour) || ((Behaviour)c).enabled) Call(c, "OnEnable");
             return c;
+        }
+
+        // A script's serialized fields are never null: strings are empty, arrays have no elements and
+        // settings classes are made.
+        static void SerializedDefaults(Component c)
+        {
+            foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+            {
+                if (f.GetValue(c) != null || f.IsInitOnly || f.DeclaringType.Assembly == typeof(Engine).Assembly) continue;
+                Type t = f.FieldType;
+                if (t == typeof(string)) f.SetValue(c, "");
+                else if (t.IsArray) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
+                else if (t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsSerializable && t.GetConstructor(Type.EmptyTypes) != null) f.SetValue(c, Activator.CreateInstance(t));
+            }
         }
 
         // ---- finding ----

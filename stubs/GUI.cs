@@ -80,7 +80,7 @@ namespace UnityEngine
             Event.current = e;
             try
             {
-                foreach (MonoBehaviour m in scripts) { offset = Vector2.zero; Engine.Call(m, "OnGUI"); }
+                foreach (MonoBehaviour m in scripts) { offset = Vector2.zero; changed = false; Engine.Call(m, "OnGUI"); }
             }
             finally { inPass = false; silent = false; Event.current = null; }
         }

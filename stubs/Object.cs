@@ -68,7 +68,7 @@ namespace UnityEngine
         public void SetActive(bool value) { activeSelf = value; }
         public GameObject gameObject { get { return this; } }
 
-        public Component AddComponent(Type type) { return Engine.AddComponent(this, type); }
+        public Component AddComponent(Type type) { return Engine.AddComponent(this, type, null); }
         public Component AddComponent(string className) { return AddComponent(Engine.TypeByName(className)); }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 

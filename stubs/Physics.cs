@@ -69,38 +69,40 @@ namespace UnityEngine
         public bool isGrounded { get; private set; }
         public Vector3 velocity { get; private set; }
 
-        // Moves until the first collider in the way; reports CollidedBelow when that stops a fall.
+        // Moves until the first collider in the way, then slides along it; reports which side was hit.
         public CollisionFlags Move(Vector3 motion)
         {
-            Bounds own = bounds;
-            float length = motion.magnitude;
             CollisionFlags flags = CollisionFlags.None;
             Vector3 start = transform.position;
-            if (length > 0)
+            for (int pass = 0; pass < 3 && motion.sqrMagnitude > 1e-12f; pass++)
             {
+                Bounds own = bounds, hitBox = new Bounds();
+                float length = motion.magnitude, nearest = length;
+                bool hit = false;
                 Ray ray = new Ray(own.center, motion);
-                float nearest = length; Collider hitCol = null;
                 foreach (Collider c in Physics.Colliders(-1))
                 {
                     if (c == this || c.isTrigger) continue;
-                    Bounds b = c.bounds;
-                    Bounds grown = new Bounds(b.center, b.size + own.size);
+                    Bounds grown = new Bounds(c.bounds.center, c.bounds.size + own.size);
                     Vector3 lo = grown.min, hi = grown.max, o = own.center;
                     bool inside = o.x > lo.x && o.x < hi.x && o.y > lo.y && o.y < hi.y && o.z > lo.z && o.z < hi.z;
                     float d;
-                    if (!inside && grown.IntersectRay(ray, out d) && d < nearest) { nearest = d; hitCol = c; }
+                    if (!inside && grown.IntersectRay(ray, out d) && d < nearest) { nearest = d; hitBox = grown; hit = true; }
                 }
-                Vector3 moved = motion.normalized * nearest;
-                if (hitCol != null)
+                transform.position += motion.normalized * (hit ? Math.Max(0, nearest - 0.001f) : length);
+                if (!hit) break;
+                Vector3 at = own.center + motion.normalized * nearest;
+                int axis = 0;
+                float best = float.MaxValue;
+                for (int i = 0; i < 3; i++)
                 {
-                    moved = motion.normalized * Math.Max(0, nearest - 0.001f);
-                    Bounds b = hitCol.bounds;
-                    Vector3 at = own.center + moved;
-                    if (motion.y < 0 && at.y - own.extents.y >= b.max.y - 0.01f) flags |= CollisionFlags.CollidedBelow;
-                    else if (motion.y > 0 && at.y + own.extents.y <= b.min.y + 0.01f) flags |= CollisionFlags.CollidedAbove;
-                    else flags |= CollisionFlags.CollidedSides;
+                    float gap = Math.Min(Math.Abs(at[i] - hitBox.min[i]), Math.Abs(at[i] - hitBox.max[i]));
+                    if (gap < best) { best = gap; axis = i; }
                 }
-                transform.position = start + moved;
+                if (axis != 1) flags |= CollisionFlags.CollidedSides;
+                else flags |= motion.y < 0 ? CollisionFlags.CollidedBelow : CollisionFlags.CollidedAbove;
+                motion -= motion.normalized * nearest;
+                motion[axis] = 0;
             }
             isGrounded = (flags & CollisionFlags.CollidedBelow) != 0;
             velocity = (transform.position - start) / Time.deltaTime;
