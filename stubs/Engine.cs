@@ -109,6 +109,7 @@ namespace UnityEngine
         // ---- copying ----
         internal static Object Clone(Object original)
         {
+            if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             if (original is Component)
             {
                 Component c = (Component)original;

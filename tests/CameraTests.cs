@@ -203,4 +203,25 @@ print Cam1 Camera.enabled
 print Cam2 Camera.enabled");
         Assert.Equal("Cam2 Camera.enabled = False\nCam1 Camera.enabled = False\nCam2 Camera.enabled = True\n", output);
     }
+
+    [Fact]
+    public void C1_FollowModeIgnoresTheMouseButTakesASetView()
+    {
+        string output = Run.Commands(@"
+object Player
+object Body parent Player
+add Body Renderer
+object Rig
+add Rig MC3PPlatformer
+set Rig MasterCamera.player Player
+set Rig MCScroll.meshObject Body
+add Rig MCSetView
+axis ""Mouse X"" 1
+frames 50
+print MC.RotationPoint Transform.localEulerAngles
+press r
+frames 100
+print MC.RotationPoint Transform.localEulerAngles");
+        Assert.Equal("MC.RotationPoint Transform.localEulerAngles = (45.0, 0.0, 0.0)\nMC.RotationPoint Transform.localEulerAngles = (45.0, 30.0, 0.0)\n", output);
+    }
 }

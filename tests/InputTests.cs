@@ -156,7 +156,7 @@ object Jet
 add Jet ParticleEmitter
 add Jet Light
 add Jet AudioSource
-add Jet JetThruster jetsound=http://www.exhibit.example/media/sound.ogg
+add Jet JetThruster jetsound=http://www.exhibit.example/collection/media/sound.ogg
 frames 1
 print Jet ParticleEmitter.emit
 press w
@@ -188,5 +188,54 @@ print Shell(Clone) Rigidbody.velocity
 print Cannon Shooter.ammo
 print Rocket(Clone)");
         Assert.EndsWith("Shell(Clone) Rigidbody.velocity = (10.0, 0.0, 0.0)\nCannon Shooter.ammo = 0\nRocket(Clone) position (0.0, 0.0, 1.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
+    }
+
+    [Fact]
+    public void I1_ASecondManagerRemovesItselfAndLeavesTheBindings()
+    {
+        string output = Run.Commands(Manager() + @"
+frames 1
+object Second
+add Second Inputs ""defaultInputs=new 1"" ""defaultAxis=new 0"" ""defaultMouseAxis=new 0""
+frames 2
+print Second
+print Inputs.inputs.2.name");
+        Assert.EndsWith("Second is gone\nInputs.inputs.2.name = \"Jump\"\n", output);
+    }
+
+    [Fact]
+    public void I1_LockedInputsReadNothingAndStaleSavedDataFallsBackToDefaults()
+    {
+        string prefs = Path.GetTempFileName();
+        File.WriteAllText(prefs, "Inputs\tJump%3Bspace%3B32%3B%3B0%3B0%24\n");
+        Environment.SetEnvironmentVariable("PLAYER_PREFS", prefs);
+        string output = Run.Commands(Manager("loadFromPrefs=true") + @"
+object Mover
+add Mover StrafeMover Speed=1
+frames 1
+print Inputs.inputs.Length
+press d
+frames 1
+print Mover");
+        File.Delete(prefs);
+        Inputs.Lock("Lateral");
+        Assert.Equal(0f, Inputs.GetAxis("Lateral"));
+        Inputs.Unlock("Lateral");
+        Assert.Equal(1f, Inputs.GetAxis("Lateral"));
+        Assert.EndsWith("Inputs.inputs.Length = 7\nMover position (1.0, 0.0, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
+    }
+
+    [Fact]
+    public void I2_MouseAxisAddsTheScaledRemoteValueAndInverts()
+    {
+        Run.Commands(Manager("ipodEnableOnStart=true") + @"
+frames 1
+connect Phone
+rpc Phone InputManager SetAxis Look 5
+axis ""Mouse X"" 0.2");
+        Assert.Equal(7f, Inputs.GetAxis("Look"), 3);
+        ((MouseAxis)Inputs.axis[3]).inverted = true;
+        Assert.Equal(3f, Inputs.GetAxis("Look"), 3);
+        Assert.Equal("Look;Mouse X;10;1", Inputs.axis[3].Print());
     }
 }

@@ -201,4 +201,18 @@ frames 1");
         Assert.Contains("Error: Please assign a texture on the inspector", output);
         Assert.Equal(0.5f, UnityEngine.AudioListener.volume);
     }
+
+    [Fact]
+    public void L7_ProximityPictureDrawsOnlyInTheGuiPass()
+    {
+        string output = Run.Commands(@"
+object Visitor
+object Sign
+add Sign OnOffProximityTextureTrigger targetObj=Visitor aTexture=earth
+frames 1
+click 30 30
+frames 2");
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(2, output.Split("GUI.DrawTexture (900, 10, 650, 450) [earth]").Length - 1);
+    }
 }

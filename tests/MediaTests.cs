@@ -2,8 +2,8 @@ using Xunit;
 
 public class MediaTests
 {
-    const string Movie = "http://www.exhibit.example/media/movie.ogv";
-    const string Sound = "http://www.exhibit.example/media/sound.ogg";
+    const string Movie = "http://www.exhibit.example/collection/media/movie.ogv";
+    const string Sound = "http://www.exhibit.example/collection/media/sound.ogg";
 
     static string Screen(string controller, string buttons) =>
         "object Screen scale 4,4,1\nadd Screen Renderer\nadd Screen " + controller + "\n" + buttons;
@@ -219,5 +219,53 @@ print Door");
         Assert.Contains("Door position (0.0, 3.0, 0.0)", output);
         Assert.Contains("Door position (0.0, 3.0, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\nAudioSource Zone PlayOneShot", output);
         Assert.EndsWith("Door position (0.0, 0.0, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
+    }
+
+    [Fact]
+    public void V2_TextDynUrlScreenWakesPausesResumesFromZonesAndItsStopButtonStops()
+    {
+        string output = Run.Commands(@"
+object Clone
+add Clone Renderer" + "\n" + Screen("audiovideocontroller_TextDynUrl clone=Clone chemin=media/ nomDuFichierVideo=movie.ogv nomDuFichierAudio=sound.ogg", @"
+object Spark
+object Visitor
+object Enter
+add Enter Renderer
+add Enter audiovideocontroller_TextDynUrl_playNRsz_OnTrigger Target=Screen objet=Spark
+object Leave
+add Leave Renderer
+add Leave audiovideocontroller_TextDynUrl_pauseNrz_OnTrigger Target=Screen
+object Stop
+add Stop Renderer
+add Stop audiovideocontroller_TextDynUrl_stop Target=Screen
+frames 1
+send Enter OnTriggerEnter Visitor
+frames 4
+send Leave OnTriggerExit Visitor
+send Enter OnTriggerEnter Visitor
+print Screen audiovideocontroller_TextDynUrl.isplaying
+send Stop OnMouseDown
+print Screen audiovideocontroller_TextDynUrl.isplaying"));
+        Assert.Contains("WWW http://www.exhibit.example/collection/media/sound.ogg\nWWW http://www.exhibit.example/collection/media/movie.ogv\n", output);
+        Assert.Contains("MovieTexture movie Pause\nAudioSource Screen [sound] Pause\n", output);
+        Assert.EndsWith("MovieTexture movie Play\nAudioSource Screen [sound] Play\nScreen audiovideocontroller_TextDynUrl.isplaying = 2\nMovieTexture movie Stop\nAudioSource Screen [sound] Stop\nScreen audiovideocontroller_TextDynUrl.isplaying = 0\n", output);
+    }
+
+    [Fact]
+    public void V5_StopButtonStopsTheJukebox()
+    {
+        string output = Run.Commands(@"
+object Jukebox
+add Jukebox AudioSource clip=" + Sound + @"
+add Jukebox audiointernecontrol
+object Stop
+add Stop Renderer
+add Stop audiointernecontrol_stop Target=Jukebox
+frames 1
+send Jukebox OnMouseDown
+send Stop OnMouseDown
+print Jukebox audiointernecontrol.isplaying");
+        Assert.EndsWith("AudioSource Jukebox [sound] Play\nAudioSource Jukebox [sound] Stop\nAudioSource Jukebox [sound] Stop\n" +
+            "Error: BroadcastMessage EcouteBroadcast has no receiver!\nJukebox audiointernecontrol.isplaying = False\n", output);
     }
 }
