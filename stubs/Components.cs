@@ -38,7 +38,6 @@ namespace UnityEngine
         // A stand-in substance has every input that is asked for.
         public bool HasProceduralProperty(string inputName) { return true; }
         public void SetProceduralFloat(string inputName, float value) { floats[inputName] = value; }
-        public float GetProceduralFloat(string inputName) { float v; return floats.TryGetValue(inputName, out v) ? v : 0; }
         public void RebuildTextures() { Engine.Print("ProceduralMaterial.RebuildTextures " + name); }
     }
 
@@ -99,7 +98,6 @@ namespace UnityEngine
         public AudioClip clip;
         public bool loop;
         public float volume = 1;
-        public bool playOnAwake = true;
         public bool isPlaying { get { return head.playing && !head.paused; } }
         string What { get { return "AudioSource " + name + " [" + (clip == null ? "no clip" : clip.name) + "]"; } }
         public void Play()
@@ -163,7 +161,6 @@ namespace UnityEngine
     {
         internal static Camera mainOverride;
         public float fieldOfView = 60;
-        public float nearClipPlane = 0.3f;
 
         public static Camera main
         {
@@ -194,7 +191,6 @@ namespace UnityEngine
     public class Light : Behaviour
     {
         public float intensity = 1;
-        public Color color = Color.white;
     }
 
     public class GUIElement : Behaviour { }
@@ -206,7 +202,6 @@ namespace UnityEngine
 
     public class GUIText : GUIElement
     {
-        public string text = "";
         public Material material = new Material();
     }
 

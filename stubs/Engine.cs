@@ -24,7 +24,7 @@ namespace UnityEngine
 
         public const float Step = 0.02f;
 
-        class Timer { public MonoBehaviour target; public string method; public float due, repeat; }
+        class Timer { public MonoBehaviour target; public string method; public float due; }
 
         internal interface IPlayable { bool Advance(float dt); }
 
@@ -96,9 +96,14 @@ namespace UnityEngine
                     if (type == typeof(GameObject)) found.Add(g);
                     foreach (Component c in g.components) if (!c.destroyed && type.IsInstanceOfType(c)) found.Add(c);
                 }
-            Array result = Array.CreateInstance(type, found.Count);
-            for (int i = 0; i < found.Count; i++) result.SetValue(found[i], i);
-            return (Object[])result;
+            return (Object[])ArrayOf(type, found);
+        }
+        // An array of the asked type, so that a script's "as T[]" works.
+        internal static Array ArrayOf<T>(Type type, List<T> items)
+        {
+            Array result = Array.CreateInstance(type, items.Count);
+            for (int i = 0; i < items.Count; i++) result.SetValue(items[i], i);
+            return result;
         }
         internal static void Walk(GameObject g, Action<GameObject> act)
         {
@@ -272,6 +277,7 @@ namespace UnityEngine
 
         public static void LogException(Exception e)
         {
+            while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
             Print(e.GetType().Name + ": " + e.Message);
         }
 
@@ -325,10 +331,6 @@ namespace UnityEngine
             if (!co.done) coroutines.Add(co);
             return co;
         }
-        internal static void StopCoroutines(MonoBehaviour owner)
-        {
-            foreach (Coroutine co in coroutines.Where(c => c.owner == (object)owner)) co.done = true;
-        }
         static void Advance(Coroutine co)
         {
             try
@@ -342,17 +344,9 @@ namespace UnityEngine
             co.waitUntil = y is WaitForSeconds ? Time.time + ((WaitForSeconds)y).seconds : 0;
         }
 
-        internal static void AddInvoke(MonoBehaviour target, string method, float delay, float repeat)
+        internal static void AddInvoke(MonoBehaviour target, string method, float delay)
         {
-            timers.Add(new Timer { target = target, method = method, due = Time.time + delay, repeat = repeat });
-        }
-        internal static void CancelInvoke(MonoBehaviour target, string method)
-        {
-            timers.RemoveAll(t => t.target == (object)target && (method == null || t.method == method));
-        }
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return timers.Any(t => t.target == (object)target && t.method == method);
+            timers.Add(new Timer { target = target, method = method, due = Time.time + delay });
         }
 
         // ---- the frame ----
@@ -383,8 +377,8 @@ namespace UnityEngine
             coroutines.RemoveAll(c => c.done);
             foreach (Timer t in timers.ToArray())
             {
-                if (t.due > Time.time || !timers.Contains(t)) continue;
-                if (t.repeat >= 0) t.due += Math.Max(t.repeat, Step); else timers.Remove(t);
+                if (t.due > Time.time) continue;
+                timers.Remove(t);
                 if (!t.target.destroyed) Call(t.target, t.method);
             }
             foreach (MonoBehaviour m in Scripts(true)) if (m.started) Call(m, "LateUpdate");

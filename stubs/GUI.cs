@@ -70,7 +70,7 @@ namespace UnityEngine
             if (scripts.Length == 0) { events.Clear(); return; }
             foreach (Event e in events.ToArray()) Pass(scripts, e, true);
             events.Clear();
-            Pass(scripts, new Event { type = EventType.Repaint, mousePosition = Input.mousePosition }, false);
+            Pass(scripts, new Event { type = EventType.Repaint, mousePosition = new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y) }, false);
             sliders.Clear();
         }
 

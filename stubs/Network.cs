@@ -23,27 +23,18 @@ namespace UnityEngine
         public override string ToString() { return index.ToString(); }
     }
 
-    public struct NetworkViewID
-    {
-        internal int id;
-        public override string ToString() { return "AllocatedID: " + id; }
-    }
-
     public struct NetworkMessageInfo
     {
         public NetworkPlayer sender { get; internal set; }
         public NetworkView networkView { get; internal set; }
-        public double timestamp { get; internal set; }
     }
 
     public class NetworkView : Behaviour
     {
-        public Component observed;
         public NetworkPlayer owner { get; internal set; }
-        public NetworkViewID viewID { get; internal set; }
         public bool isMine { get { return owner == Network.player; } }
 
-        public NetworkView() { owner = Network.player; viewID = new NetworkViewID { id = Network.NextViewID() }; }
+        public NetworkView() { owner = Network.player; }
 
         public void RPC(string name, RPCMode mode, params object[] args) { Print(name, mode.ToString(), args); }
         public void RPC(string name, NetworkPlayer target, params object[] args) { Print(name, "player " + target, args); }
@@ -55,32 +46,29 @@ namespace UnityEngine
 
     public static class Network
     {
-        static int nextView, nextPlayer;
+        static int nextPlayer;
         static readonly List<NetworkPlayer> remotes = new List<NetworkPlayer>();
 
         internal static void Reset()
         {
-            nextView = 0; nextPlayer = 1; remotes.Clear(); isServer = isClient = false;
+            nextPlayer = 1; remotes.Clear(); isServer = false;
             player = new NetworkPlayer { index = 0, address = Environment.GetEnvironmentVariable("UNITY_ADDRESS") ?? "127.0.0.1" };
         }
-        internal static int NextViewID() { return ++nextView; }
 
         public static NetworkPlayer player { get; private set; }
         public static bool isServer { get; private set; }
-        public static bool isClient { get; private set; }
         public static NetworkPlayer[] connections { get { return remotes.ToArray(); } }
 
         public static NetworkConnectionError InitializeServer(int connections, int listenPort, bool useNat)
         {
             isServer = true;
             Engine.Print("Network.InitializeServer(" + connections + ", " + listenPort + ")");
-            Engine.SendToAll("OnServerInitialized", null, false);
             return NetworkConnectionError.NoError;
         }
         public static void Disconnect()
         {
             Engine.Print("Network.Disconnect()");
-            isServer = isClient = false;
+            isServer = false;
             remotes.Clear();
         }
 
@@ -95,7 +83,7 @@ namespace UnityEngine
             NetworkView view = g.networkView ?? g.AddComponent<NetworkView>();
             view.owner = owner;
             Engine.Print("Network.Instantiate " + g.name + " owner " + owner);
-            Engine.Send(g, "OnNetworkInstantiate", new NetworkMessageInfo { sender = owner, networkView = view, timestamp = Time.time }, true, false);
+            Engine.Send(g, "OnNetworkInstantiate", new NetworkMessageInfo { sender = owner, networkView = view }, true, false);
             return copy;
         }
 
@@ -129,7 +117,7 @@ namespace UnityEngine
         /// <summary>Host: a remote player's RPC reaches the [RPC] methods of the view's object.</summary>
         public static void ReceiveRPC(NetworkPlayer from, NetworkView view, string name, params object[] args)
         {
-            NetworkMessageInfo info = new NetworkMessageInfo { sender = from, networkView = view, timestamp = Time.time };
+            NetworkMessageInfo info = new NetworkMessageInfo { sender = from, networkView = view };
             foreach (Component c in view.gameObject.components.ToArray())
                 foreach (MethodInfo m in c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 {

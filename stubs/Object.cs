@@ -63,7 +63,6 @@ namespace UnityEngine
             transform = (Transform)AddComponent(typeof(Transform));
         }
 
-        public bool active { get { return activeSelf; } set { SetActive(value); } }
         public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
         public void SetActive(bool value) { activeSelf = value; }
         public GameObject gameObject { get { return this; } }
@@ -85,10 +84,7 @@ namespace UnityEngine
         }
         public Component[] GetComponents(Type type)
         {
-            List<Component> found = components.FindAll(c => !c.destroyed && type.IsInstanceOfType(c));
-            Array result = Array.CreateInstance(type, found.Count);
-            for (int i = 0; i < found.Count; i++) result.SetValue(found[i], i);
-            return (Component[])result;
+            return (Component[])Engine.ArrayOf(type, components.FindAll(c => !c.destroyed && type.IsInstanceOfType(c)));
         }
         public Component GetComponentInChildren(Type type)
         {
@@ -101,9 +97,7 @@ namespace UnityEngine
         {
             List<Component> found = new List<Component>();
             Engine.Walk(this, g => { foreach (Component c in g.components) if (!c.destroyed && type.IsInstanceOfType(c)) found.Add(c); });
-            Array result = Array.CreateInstance(type, found.Count);
-            for (int i = 0; i < found.Count; i++) result.SetValue(found[i], i);
-            return (Component[])result;
+            return (Component[])Engine.ArrayOf(type, found);
         }
         public T[] GetComponentsInChildren<T>() where T : Component { return (T[])GetComponentsInChildren(typeof(T)); }
 
@@ -125,11 +119,9 @@ namespace UnityEngine
         public void BroadcastMessage(string methodName) { Engine.Broadcast(this, methodName, null, false, true); }
         public void BroadcastMessage(string methodName, object value) { Engine.Broadcast(this, methodName, value, true, true); }
         public void SendMessageUpwards(string methodName, object value, SendMessageOptions options) { Engine.Upwards(this, methodName, value, options == SendMessageOptions.RequireReceiver); }
-        public bool CompareTag(string t) { return tag == t; }
 
         public static GameObject Find(string name) { return Engine.Find(name); }
         public static GameObject FindWithTag(string tag) { GameObject[] all = Engine.FindAllWithTag(tag); return all.Length > 0 ? all[0] : null; }
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
         public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.FindAllWithTag(tag); }
         public static GameObject CreatePrimitive(PrimitiveType type)
         {
@@ -176,7 +168,6 @@ namespace UnityEngine
         public void BroadcastMessage(string methodName) { owner.BroadcastMessage(methodName); }
         public void BroadcastMessage(string methodName, object value) { owner.BroadcastMessage(methodName, value); }
         public void SendMessageUpwards(string methodName, object value, SendMessageOptions options) { owner.SendMessageUpwards(methodName, value, options); }
-        public bool CompareTag(string t) { return owner.tag == t; }
     }
 
     public class Behaviour : Component
@@ -200,7 +191,6 @@ namespace UnityEngine
         internal float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
     public sealed class Coroutine : YieldInstruction
     {
         internal IEnumerator routine;
@@ -216,15 +206,8 @@ namespace UnityEngine
         internal bool started;
         public bool useGUILayout = true;
 
-        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
-        public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-        public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-        public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
-        public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
+        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Engine.Method(GetType(), methodName, 0).Invoke(this, null)); }
-        public void StopAllCoroutines() { Engine.StopCoroutines(this); }
         public static void print(object message) { Debug.Log(message); }
     }
 

@@ -67,13 +67,11 @@ namespace UnityEngine
         internal override Vector3 LocalCenter { get { return center; } }
         internal override Vector3 LocalSize { get { return new Vector3(radius * 2, height, radius * 2); } }
         public bool isGrounded { get; private set; }
-        public Vector3 velocity { get; private set; }
 
         // Moves until the first collider in the way, then slides along it; reports which side was hit.
         public CollisionFlags Move(Vector3 motion)
         {
             CollisionFlags flags = CollisionFlags.None;
-            Vector3 start = transform.position;
             for (int pass = 0; pass < 3 && motion.sqrMagnitude > 1e-12f; pass++)
             {
                 Bounds own = bounds, hitBox = new Bounds();
@@ -105,7 +103,6 @@ namespace UnityEngine
                 motion[axis] = 0;
             }
             isGrounded = (flags & CollisionFlags.CollidedBelow) != 0;
-            velocity = (transform.position - start) / Time.deltaTime;
             return flags;
         }
         public bool SimpleMove(Vector3 speed)
@@ -118,10 +115,8 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity = Vector3.zero;
-        public Vector3 angularVelocity = Vector3.zero;
         public float mass = 1;
         public bool useGravity = true;
-        public bool isKinematic;
         public bool freezeRotation;
         internal bool sleeping;
 
@@ -136,11 +131,11 @@ namespace UnityEngine
         }
         public void AddForceAtPosition(Vector3 force, Vector3 position) { AddForce(force, ForceMode.Force); }
         public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode) { AddForce(force, mode); }
-        public void Sleep() { sleeping = true; velocity = angularVelocity = Vector3.zero; }
+        public void Sleep() { sleeping = true; velocity = Vector3.zero; }
 
         internal void Step(float dt)
         {
-            if (isKinematic || sleeping) return;
+            if (sleeping) return;
             if (useGravity) velocity += Physics.gravity * dt;
             transform.position += velocity * dt;
         }

@@ -2,17 +2,15 @@ using Xunit;
 
 public class CameraTests
 {
+    // A rig set up by a preset, following a player whose mesh MCScroll hides up close.
+    static string Rig(string preset, string playerAt) =>
+        "object Player at " + playerAt + "\nobject Body parent Player\nadd Body Renderer\nobject Rig\nadd Rig " + preset +
+        "\nset Rig MasterCamera.player Player\nset Rig MCScroll.meshObject Body\n";
+
     [Fact]
     public void C1_ShooterPresetSetsUpTheRigWhichFollowsAndTurns()
     {
-        string output = Run.Commands(@"
-object Player at 10,0,0
-object Body parent Player
-add Body Renderer
-object Rig
-add Rig MC3PShooter
-set Rig MasterCamera.player Player
-set Rig MCScroll.meshObject Body
+        string output = Run.Commands(Rig("MC3PShooter", "10,0,0") + @"
 frames 1
 print Rig MC3PShooter
 print Rig MCStrafe.Limit
@@ -33,14 +31,7 @@ print MC.RotationPoint Transform.localEulerAngles");
     [Fact]
     public void C2_WheelZoomsAndABlockingColliderPullsTheCameraIn()
     {
-        string output = Run.Commands(@"
-object Player
-object Body parent Player
-add Body Renderer
-object Rig
-add Rig MC3PShooter
-set Rig MasterCamera.player Player
-set Rig MCScroll.meshObject Body
+        string output = Run.Commands(Rig("MC3PShooter", "0,0,0") + @"
 frames 20
 print MC.Scroller
 axis ""Mouse ScrollWheel"" -1
@@ -207,14 +198,7 @@ print Cam2 Camera.enabled");
     [Fact]
     public void C1_FollowModeIgnoresTheMouseButTakesASetView()
     {
-        string output = Run.Commands(@"
-object Player
-object Body parent Player
-add Body Renderer
-object Rig
-add Rig MC3PPlatformer
-set Rig MasterCamera.player Player
-set Rig MCScroll.meshObject Body
+        string output = Run.Commands(Rig("MC3PPlatformer", "0,0,0") + @"
 add Rig MCSetView
 axis ""Mouse X"" 1
 frames 50
