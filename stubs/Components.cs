@@ -85,41 +85,56 @@ namespace UnityEngine
         public bool isReadyToPlay { get; internal set; }
     }
 
-    // A clip or movie that plays for its length, then stops by itself unless it loops.
-    internal class Playhead
+    // A clip or movie that plays for its length, then stops by itself unless it loops. Each call prints.
+    internal class Playhead : Engine.IPlayable
     {
-        internal bool playing, paused;
-        internal float position;
+        readonly Func<string> what;
+        readonly Func<bool> ready, loops;
+        readonly Func<float> length;
+        bool playing, paused;
+        float position;
+        internal Playhead(Func<string> what, Func<bool> ready, Func<bool> loops, Func<float> length)
+        {
+            this.what = what; this.ready = ready; this.loops = loops; this.length = length;
+        }
+        internal bool IsPlaying { get { return playing && !paused; } }
+        internal void Play()
+        {
+            Engine.Print(what() + " Play");
+            if (!paused) position = 0;
+            playing = true; paused = false;
+            if (!Engine.playing.Contains(this)) Engine.playing.Add(this);
+        }
+        internal void Pause() { Engine.Print(what() + " Pause"); if (playing) paused = true; }
+        internal void Stop() { Engine.Print(what() + " Stop"); playing = paused = false; position = 0; }
+        public bool Advance(float dt)
+        {
+            if (!playing) return false;
+            if (paused || !ready()) return true;
+            position += dt;
+            if (loops() || position < length()) return true;
+            playing = false;
+            Engine.Print(what() + " ended");
+            return false;
+        }
     }
 
-    public class AudioSource : Behaviour, Engine.IPlayable
+    public class AudioSource : Behaviour
     {
-        readonly Playhead head = new Playhead();
+        readonly Playhead head;
         public AudioClip clip;
         public bool loop;
         public float volume = 1;
-        public bool isPlaying { get { return head.playing && !head.paused; } }
-        string What { get { return "AudioSource " + name + " [" + (clip == null ? "no clip" : clip.name) + "]"; } }
-        public void Play()
+        public AudioSource()
         {
-            Engine.Print(What + " Play");
-            if (!head.paused) head.position = 0;
-            head.playing = true; head.paused = false;
-            if (!Engine.playing.Contains(this)) Engine.playing.Add(this);
+            head = new Playhead(() => "AudioSource " + name + " [" + (clip == null ? "no clip" : clip.name) + "]",
+                () => true, () => loop || clip == null, () => clip.length);
         }
-        public void Pause() { Engine.Print(What + " Pause"); if (head.playing) head.paused = true; }
-        public void Stop() { Engine.Print(What + " Stop"); head.playing = head.paused = false; head.position = 0; }
+        public bool isPlaying { get { return head.IsPlaying; } }
+        public void Play() { head.Play(); }
+        public void Pause() { head.Pause(); }
+        public void Stop() { head.Stop(); }
         public void PlayOneShot(AudioClip oneShot) { Engine.Print("AudioSource " + name + " PlayOneShot [" + (oneShot == null ? "no clip" : oneShot.name) + "]"); }
-        bool Engine.IPlayable.Advance(float dt)
-        {
-            if (destroyed || !head.playing) return false;
-            if (head.paused) return true;
-            head.position += dt;
-            if (clip == null || loop || head.position < clip.length) return true;
-            head.playing = false;
-            Engine.Print(What + " ended");
-            return false;
-        }
     }
 
     public static class AudioListener
@@ -127,34 +142,19 @@ namespace UnityEngine
         public static float volume { get; set; }
     }
 
-    public class MovieTexture : Texture, Engine.IPlayable
+    public class MovieTexture : Texture
     {
-        readonly Playhead head = new Playhead();
+        readonly Playhead head;
         public bool loop;
         public AudioClip audioClip { get; internal set; }
         public float duration { get; internal set; }
         internal bool ready;
+        public MovieTexture() { head = new Playhead(() => "MovieTexture " + name, () => ready, () => loop, () => duration); }
         public bool isReadyToPlay { get { return ready; } }
-        public bool isPlaying { get { return head.playing && !head.paused; } }
-        public void Play()
-        {
-            Engine.Print("MovieTexture " + name + " Play");
-            if (!head.paused) head.position = 0;
-            head.playing = true; head.paused = false;
-            if (!Engine.playing.Contains(this)) Engine.playing.Add(this);
-        }
-        public void Pause() { Engine.Print("MovieTexture " + name + " Pause"); if (head.playing) head.paused = true; }
-        public void Stop() { Engine.Print("MovieTexture " + name + " Stop"); head.playing = head.paused = false; head.position = 0; }
-        bool Engine.IPlayable.Advance(float dt)
-        {
-            if (!head.playing) return false;
-            if (head.paused || !ready) return true;
-            head.position += dt;
-            if (loop || head.position < duration) return true;
-            head.playing = false;
-            Engine.Print("MovieTexture " + name + " ended");
-            return false;
-        }
+        public bool isPlaying { get { return head.IsPlaying; } }
+        public void Play() { head.Play(); }
+        public void Pause() { head.Pause(); }
+        public void Stop() { head.Stop(); }
     }
 
     public class Camera : Behaviour
