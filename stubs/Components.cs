@@ -159,7 +159,6 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        internal static Camera mainOverride;
         public float fieldOfView = 60;
 
         public static Camera main

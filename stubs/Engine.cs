@@ -37,7 +37,6 @@ namespace UnityEngine
             Time.Reset(); Input.Reset(); Screen.Reset(); Application.Reset(); Network.Reset(); GUI.Reset();
             Physics.gravity = new Vector3(0, -9.81f, 0);
             RenderSettings.Reset();
-            Camera.mainOverride = null;
         }
 
         public static Type TypeByName(string name)
@@ -60,9 +59,14 @@ namespace UnityEngine
             go.components.Add(c);
             if (c is MonoBehaviour) SerializedDefaults(c);
             if (init != null) init(c);
+            Wake(c);
+            return c;
+        }
+
+        static void Wake(Component c)
+        {
             Call(c, "Awake");
             if (!(c is Behaviour) || ((Behaviour)c).enabled) Call(c, "OnEnable");
-            return c;
         }
 
         // A script's serialized fields are never null: strings are empty, arrays have no elements and
@@ -129,27 +133,23 @@ namespace UnityEngine
                 return o;
             }
             Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
-            GameObject root = CopyTree((GameObject)original, map);
+            GameObject root = CopyTree((GameObject)original, map, null);
             foreach (KeyValuePair<Object, Object> pair in map)
                 if (pair.Key is Component && !(pair.Key is Transform)) CopyFields((Component)pair.Key, (Component)pair.Value, map);
             root.name = original.name + "(Clone)";
             root.transform.localPosition = ((GameObject)original).transform.position;
             root.transform.localRotation = ((GameObject)original).transform.rotation;
             foreach (KeyValuePair<Object, Object> pair in map.ToArray())
-                if (pair.Value is Component && !(pair.Value is Transform))
-                {
-                    Component c = (Component)pair.Value;
-                    Call(c, "Awake");
-                    if (!(c is Behaviour) || ((Behaviour)c).enabled) Call(c, "OnEnable");
-                }
+                if (pair.Value is Component && !(pair.Value is Transform)) Wake((Component)pair.Value);
             return root;
         }
 
-        static GameObject CopyTree(GameObject src, Dictionary<Object, Object> map)
+        static GameObject CopyTree(GameObject src, Dictionary<Object, Object> map, Transform parent)
         {
             GameObject g = new GameObject(src.name);
             g.tag = src.tag; g.layer = src.layer; g.activeSelf = src.activeSelf;
             map[src] = g; map[src.transform] = g.transform;
+            g.transform.parent = parent;
             g.transform.localPosition = src.transform.localPosition;
             g.transform.localRotation = src.transform.localRotation;
             g.transform.localScale = src.transform.localScale;
@@ -161,13 +161,7 @@ namespace UnityEngine
                 g.components.Add(copy);
                 map[c] = copy;
             }
-            foreach (Transform child in src.transform.children)
-                CopyTree(child.gameObject, map).transform.parent = g.transform;
-            foreach (Transform child in g.transform.children)
-            {
-                Transform s = src.transform.children[g.transform.children.IndexOf(child)];
-                child.localPosition = s.localPosition; child.localRotation = s.localRotation;
-            }
+            foreach (Transform child in src.transform.children) CopyTree(child.gameObject, map, g.transform);
             return g;
         }
 
@@ -263,16 +257,14 @@ namespace UnityEngine
             return true;
         }
 
-        internal static object Invoke(Component c, MethodInfo m, object[] args)
+        internal static void Invoke(Component c, MethodInfo m, object[] args)
         {
             try
             {
                 object result = m.Invoke(c, args);
                 if (result is IEnumerator && c is MonoBehaviour) StartCoroutine((MonoBehaviour)c, (IEnumerator)result);
-                return result;
             }
             catch (TargetInvocationException e) { LogException(e.InnerException); }
-            return null;
         }
 
         public static void LogException(Exception e)
@@ -350,21 +342,22 @@ namespace UnityEngine
         }
 
         // ---- the frame ----
-        static IEnumerable<MonoBehaviour> Scripts(bool enabledOnly)
+        // The enabled scripts of the live objects.
+        static IEnumerable<MonoBehaviour> Scripts()
         {
             foreach (GameObject g in objects.ToArray())
                 if (Live(g)) foreach (Component c in g.components.ToArray())
-                        if (c is MonoBehaviour && !c.destroyed && (!enabledOnly || ((Behaviour)c).enabled)) yield return (MonoBehaviour)c;
+                        if (c is MonoBehaviour && !c.destroyed && ((Behaviour)c).enabled) yield return (MonoBehaviour)c;
         }
 
         /// <summary>Runs one frame: Start, FixedUpdate and physics, Update, coroutines, Invoke timers,
         /// LateUpdate, OnGUI, then the pending destroys.</summary>
         public static void Frame()
         {
-            foreach (MonoBehaviour m in Scripts(true)) if (!m.started) { m.started = true; Call(m, "Start"); }
-            foreach (MonoBehaviour m in Scripts(true)) if (m.started) Call(m, "FixedUpdate");
+            foreach (MonoBehaviour m in Scripts()) if (!m.started) { m.started = true; Call(m, "Start"); }
+            foreach (MonoBehaviour m in Scripts()) if (m.started) Call(m, "FixedUpdate");
             Physics.Step();
-            foreach (MonoBehaviour m in Scripts(true)) if (m.started) Call(m, "Update");
+            foreach (MonoBehaviour m in Scripts()) if (m.started) Call(m, "Update");
             foreach (WWW w in downloads.ToArray()) w.Advance();
             foreach (Coroutine co in coroutines.ToArray())
             {
@@ -381,8 +374,8 @@ namespace UnityEngine
                 timers.Remove(t);
                 if (!t.target.destroyed) Call(t.target, t.method);
             }
-            foreach (MonoBehaviour m in Scripts(true)) if (m.started) Call(m, "LateUpdate");
-            GUI.Passes(Scripts(true).Where(m => m.started && Method(m.GetType(), "OnGUI", 0) != null).ToArray());
+            foreach (MonoBehaviour m in Scripts()) if (m.started) Call(m, "LateUpdate");
+            GUI.Passes(Scripts().Where(m => m.started && Method(m.GetType(), "OnGUI", 0) != null).ToArray());
             playing.RemoveAll(p => !p.Advance(Step));
             foreach (KeyValuePair<Object, float> d in pendingDestroys.ToArray())
                 if (d.Value <= Time.time) { pendingDestroys.Remove(d); DestroyNow(d.Key); }

@@ -89,19 +89,19 @@ namespace UnityEngine
         {
             if (!inPass) throw new ArgumentException("You can only call GUI functions from inside OnGUI.");
         }
-        static string Str(Rect r) { return r.ToString(); }
         static void Draw(string control, Rect r, string content)
         {
             Check();
-            if (!silent) Engine.Print("GUI." + control + " " + Str(r) + (content == null ? "" : " " + content));
+            if (!silent) Engine.Print("GUI." + control + " " + r + (content == null ? "" : " " + content));
         }
         static string Text(string t) { return "\"" + t + "\""; }
         static string Tex(Texture t) { return t == null ? "<no texture>" : "[" + t.name + "]"; }
+        // A control's rectangle in screen terms, inside the window being drawn.
+        static Rect OnScreen(Rect r) { return new Rect(r.x + offset.x, r.y + offset.y, r.width, r.height); }
         static bool Hit(Rect r)
         {
             if (click == null || clickTaken) return false;
-            Rect abs = new Rect(r.x + offset.x, r.y + offset.y, r.width, r.height);
-            if (!abs.Contains(click.mousePosition)) return false;
+            if (!OnScreen(r).Contains(click.mousePosition)) return false;
             clickTaken = true;
             changed = true;
             return true;
@@ -128,7 +128,7 @@ namespace UnityEngine
         {
             Draw("HorizontalSlider", r, value.ToString(CultureInfo.InvariantCulture));
             foreach (KeyValuePair<Vector2, float> s in sliders)
-                if (new Rect(r.x + offset.x, r.y + offset.y, r.width, r.height).Contains(s.Key) && silent == false)
+                if (OnScreen(r).Contains(s.Key) && !silent)
                 {
                     changed = true;
                     return Mathf.Clamp(s.Value, Math.Min(leftValue, rightValue), Math.Max(leftValue, rightValue));
