@@ -139,11 +139,16 @@ public class Host
 
     GameObject Obj(string name)
     {
-        GameObject g;
-        if (named.TryGetValue(name, out g) && g) return g;
-        g = GameObject.Find(name);
+        GameObject g = Named(name);
         if (g == null) throw new ArgumentException("no object " + name);
         return g;
+    }
+
+    // The live object made under this name, or else the live object that has it now.
+    GameObject Named(string name)
+    {
+        GameObject g;
+        return named.TryGetValue(name, out g) && g ? g : GameObject.Find(name);
     }
 
     Component Component(string obj, string className)
@@ -161,7 +166,7 @@ public class Host
             .SelectMany(c => c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             .Where(m => m.Name == message && m.GetParameters().Length == 1)
             .Select(m => m.GetParameters()[0].ParameterType).FirstOrDefault();
-        Engine.SendMessage(g, message, wanted == null || wanted == typeof(object) ? Guess(arg) : Parse(wanted, arg), true);
+        Engine.SendMessage(g, message, wanted == null ? Guess(arg) : Parse(wanted, arg), true);
     }
 
     object Guess(string s)
@@ -271,7 +276,8 @@ public class Host
     // print OBJ: its pose; print OBJ CLASS.member...: one value; print CLASS.member: a static value.
     void Print(List<string> w)
     {
-        if (w.Count == 2 && w[1].Contains('.') && !named.ContainsKey(w[1]) && GameObject.Find(w[1]) == null)
+        GameObject g = Named(w[1]);
+        if (w.Count == 2 && w[1].Contains('.') && g == null && !named.ContainsKey(w[1]))
         {
             // The longest leading part that names a class; then its static field or property.
             string[] p = w[1].Split('.');
@@ -284,8 +290,6 @@ public class Host
             Engine.Print(w[1] + " = " + Format(v));
             return;
         }
-        GameObject g;
-        if (!named.TryGetValue(w[1], out g) || !g) g = GameObject.Find(w[1]);
         if (g == null) { Engine.Print(w[1] + " is gone"); return; }
         if (w.Count == 2)
         {
