@@ -10,7 +10,13 @@ using UnityEngine;
 public class Control : MonoBehaviour
 {
 	public int port = 25000;
-	public bool activated;
+	/// <summary>
+	/// True while a device is connected.
+	/// </summary>
+	public bool activated
+	{
+		get { return System.Array.IndexOf(used, true) != -1; }
+	}
 	Inputs target;
 	NetworkPlayer destination;
 	NetworkPlayer[] devices = new NetworkPlayer[8];
@@ -30,7 +36,6 @@ public class Control : MonoBehaviour
 		Network.Disconnect();
 		for(int a = 0; a < used.Length; a++)
 			used[a] = false;
-		activated = false;
 	}
 	public float GetAxis(string name)
 	{
@@ -73,7 +78,6 @@ public class Control : MonoBehaviour
 		used[nr] = true;
 		devices[nr] = player;
 		playerAxes[nr] = new Dictionary<string, float>();
-		activated = true;
 		foreach(GameObject obj in FindObjectsOfType(typeof(GameObject)))
 			obj.SendMessage("PlayerConnected", nr, SendMessageOptions.DontRequireReceiver);
 	}
@@ -82,7 +86,6 @@ public class Control : MonoBehaviour
 		int nr = Number(player);
 		if(nr != -1)
 			used[nr] = false;
-		activated = System.Array.IndexOf(used, true) != -1;
 		target.ClearMe();
 	}
 	[RPC]
