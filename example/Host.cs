@@ -166,7 +166,7 @@ public class Host
             .SelectMany(c => c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             .Where(m => m.Name == message && m.GetParameters().Length == 1)
             .Select(m => m.GetParameters()[0].ParameterType).FirstOrDefault();
-        Engine.SendMessage(g, message, wanted == null ? Guess(arg) : Parse(wanted, arg), true);
+        Engine.SendMessage(g, message, wanted == null ? Guess(arg) : wanted == typeof(Collision) ? new Collision(Obj(arg).collider, g.rigidbody) : Parse(wanted, arg), true);
     }
 
     object Guess(string s)
@@ -201,7 +201,6 @@ public class Host
         if (t == typeof(NetworkPlayer)) return players[s];
         if (t == typeof(GameObject)) return Obj(s);
         if (t == typeof(Transform)) return Obj(s).transform;
-        if (t == typeof(Collision)) return new Collision(Obj(s).collider);
         if (typeof(Component).IsAssignableFrom(t)) return Obj(s).GetComponent(t);
         if (t == typeof(MovieTexture)) return new WWW(s).Load().movie;
         if (t == typeof(AudioClip)) return new WWW(s).Load().audioClip;

@@ -98,9 +98,10 @@ namespace UnityEngine
             this.what = what; this.ready = ready; this.loops = loops; this.length = length;
         }
         internal bool IsPlaying { get { return playing && !paused; } }
-        internal void Play()
+        internal void Play(bool start = true)
         {
             Engine.Print(what() + " Play");
+            if (!start) return;
             if (!paused) position = 0;
             playing = true; paused = false;
             if (!Engine.playing.Contains(this)) Engine.playing.Add(this);
@@ -128,10 +129,10 @@ namespace UnityEngine
         public AudioSource()
         {
             head = new Playhead(() => "AudioSource " + name + " [" + (clip == null ? "no clip" : clip.name) + "]",
-                () => true, () => loop || clip == null, () => clip.length);
+                () => true, () => loop, () => clip == null ? 0 : clip.length);
         }
         public bool isPlaying { get { return head.IsPlaying; } }
-        public void Play() { head.Play(); }
+        public void Play() { head.Play(clip != null); }
         public void Pause() { head.Pause(); }
         public void Stop() { head.Stop(); }
         public void PlayOneShot(AudioClip oneShot) { Engine.Print("AudioSource " + name + " PlayOneShot [" + (oneShot == null ? "no clip" : oneShot.name) + "]"); }

@@ -65,7 +65,7 @@ namespace UnityEngine
         internal static void Reset() { now = 0; frames = 0; scale = 1; captureFramerate = 0; }
         internal static void Advance() { now += deltaTime; frames++; }
         public static float time { get { return now; } }
-        public static float deltaTime { get { return Engine.Step * scale; } }
+        public static float deltaTime { get { return (captureFramerate > 0 ? 1f / captureFramerate : Engine.Step) * scale; } }
         internal static float fixedDeltaTime { get { return Engine.Step * scale; } }
         public static int frameCount { get { return frames; } }
         public static float timeScale { get { return scale; } set { scale = value; } }

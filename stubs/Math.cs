@@ -266,7 +266,8 @@ namespace UnityEngine
         public Vector3 max { get { return center + extents; } }
         public Vector3 size { get { return extents * 2; } }
 
-        // Slab test: the entry distance along the ray, or false when it misses.
+        // Slab test: the entry distance along the ray, or false when it misses or starts inside or on
+        // the box without entering it (the engine reports no collider that holds the ray's origin).
         public bool IntersectRay(Ray ray, out float distance)
         {
             double tmin = double.NegativeInfinity, tmax = double.PositiveInfinity;
@@ -279,7 +280,7 @@ namespace UnityEngine
                 tmax = Math.Min(tmax, Math.Max(t1, t2));
             }
             distance = (float)Math.Max(0, tmin);
-            return tmax >= Math.Max(0, tmin);
+            return tmin >= 0 && tmax > tmin;
         }
     }
 

@@ -95,9 +95,10 @@ namespace UnityEngine
                 if (!g.destroyed && g.networkView != null && g.networkView.owner == target) Engine.DestroyNow(g);
         }
 
-        /// <summary>Host: a remote player connects from this address; OnPlayerConnected goes to every object.</summary>
+        /// <summary>Host: a remote player connects from this address to the server; OnPlayerConnected goes to every object.</summary>
         public static NetworkPlayer Connect(string address)
         {
+            if (!isServer) { Engine.Print("Network: " + address + " can't connect, no server"); return new NetworkPlayer { index = -1, address = address }; }
             NetworkPlayer p = new NetworkPlayer { index = nextPlayer++, address = address };
             remotes.Add(p);
             Engine.SendToAll("OnPlayerConnected", p, true);
@@ -106,7 +107,7 @@ namespace UnityEngine
         /// <summary>Host: a remote player leaves; OnPlayerDisconnected goes to every object.</summary>
         public static void Disconnect(NetworkPlayer p)
         {
-            remotes.Remove(p);
+            if (!remotes.Remove(p)) return;
             Engine.SendToAll("OnPlayerDisconnected", p, true);
         }
         /// <summary>Host: a remote player instantiates a networked copy of prefab here.</summary>
@@ -117,6 +118,7 @@ namespace UnityEngine
         /// <summary>Host: a remote player's RPC reaches the [RPC] methods of the view's object.</summary>
         public static void ReceiveRPC(NetworkPlayer from, NetworkView view, string name, params object[] args)
         {
+            if (!remotes.Contains(from)) return;
             NetworkMessageInfo info = new NetworkMessageInfo { sender = from, networkView = view };
             foreach (Component c in view.gameObject.components.ToArray())
                 foreach (MethodInfo m in c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))

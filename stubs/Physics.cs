@@ -82,12 +82,11 @@ namespace UnityEngine
                 {
                     if (c == this || c.isTrigger) continue;
                     Bounds grown = new Bounds(c.bounds.center, c.bounds.size + own.size);
-                    Vector3 lo = grown.min, hi = grown.max, o = own.center;
-                    bool inside = o.x > lo.x && o.x < hi.x && o.y > lo.y && o.y < hi.y && o.z > lo.z && o.z < hi.z;
                     float d;
-                    if (!inside && grown.IntersectRay(ray, out d) && d < nearest) { nearest = d; hitBox = grown; hit = true; }
+                    if (grown.IntersectRay(ray, out d) && d < nearest) { nearest = d; hitBox = grown; hit = true; }
                 }
-                transform.position += motion.normalized * (hit ? Math.Max(0, nearest - 0.001f) : length);
+                float moved = hit ? Math.Max(0, nearest - 0.001f) : length;
+                transform.position += motion.normalized * moved;
                 if (!hit) break;
                 Vector3 at = own.center + motion.normalized * nearest;
                 int axis = 0;
@@ -99,7 +98,7 @@ namespace UnityEngine
                 }
                 if (axis != 1) flags |= CollisionFlags.CollidedSides;
                 else flags |= motion.y < 0 ? CollisionFlags.CollidedBelow : CollisionFlags.CollidedAbove;
-                motion -= motion.normalized * nearest;
+                motion -= motion.normalized * moved;
                 motion[axis] = 0;
             }
             isGrounded = (flags & CollisionFlags.CollidedBelow) != 0;
@@ -148,11 +147,11 @@ namespace UnityEngine
         public Transform transform { get { return collider.transform; } }
         public Rigidbody rigidbody { get { return collider.rigidbody; } }
         public Vector3 relativeVelocity { get; internal set; }
-        /// <summary>Host: a collision with this collider.</summary>
-        public Collision(Collider other)
+        /// <summary>Host: a collision with this collider, received by an object with this body (or none).</summary>
+        public Collision(Collider other, Rigidbody own)
         {
             collider = other;
-            relativeVelocity = other.rigidbody == null ? Vector3.zero : other.rigidbody.velocity;
+            relativeVelocity = (other.rigidbody == null ? Vector3.zero : other.rigidbody.velocity) - (own == null ? Vector3.zero : own.velocity);
         }
     }
 

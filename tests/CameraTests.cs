@@ -2,9 +2,9 @@ using Xunit;
 
 public class CameraTests
 {
-    // A rig set up by a preset, following a player whose mesh MCScroll hides up close.
+    // A rig set up by a preset, following a character whose mesh MCScroll hides up close.
     static string Rig(string preset, string playerAt) =>
-        "object Player at " + playerAt + "\nobject Body parent Player\nadd Body Renderer\nobject Rig\nadd Rig " + preset +
+        "object Player at " + playerAt + "\nadd Player CharacterController\nobject Body parent Player\nadd Body Renderer\nobject Rig\nadd Rig " + preset +
         "\nset Rig MasterCamera.player Player\nset Rig MCScroll.meshObject Body\n";
 
     [Fact]
@@ -34,6 +34,7 @@ print MC.RotationPoint Transform.localEulerAngles");
         string output = Run.Commands(Rig("MC3PShooter", "0,0,0") + @"
 frames 20
 print MC.Scroller
+print Body Renderer.enabled
 axis ""Mouse ScrollWheel"" -1
 frames 1
 print Rig MasterCamera.preferredDistance
@@ -43,7 +44,7 @@ add Wall BoxCollider
 frames 20
 print MC.Scroller");
         Assert.Equal(
-            "MC.Scroller position (0.0, 0.0, -5.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
+            "MC.Scroller position (0.0, 0.0, -5.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\nBody Renderer.enabled = True\n" +
             "Rig MasterCamera.preferredDistance = 5.5\n" +
             "MC.Scroller position (0.0, 0.0, -2.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
     }
@@ -53,6 +54,7 @@ print MC.Scroller");
     {
         string output = Run.Commands(@"
 object Player
+add Player CharacterController
 object Rig
 add Rig MasterCamera player=Player
 add Rig MCStrafe

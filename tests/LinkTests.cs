@@ -164,7 +164,8 @@ print Pad");
     {
         string folder = Path.Combine(Path.GetTempPath(), "shots" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(folder);
-        Run.Commands("object Cam\nadd Cam CaptureScreenShot folder=" + folder + "\nframes 2");
+        string output = Run.Commands("object Cam\nadd Cam CaptureScreenShot folder=" + folder + "\nframes 2\nprint UnityEngine.Time.time");
+        Assert.EndsWith("UnityEngine.Time.time = 0.08\n", output);
         Assert.True(File.Exists(Path.Combine(folder + "1", "0000 shot.png")));
         Assert.True(File.Exists(Path.Combine(folder + "1", "0001 shot.png")));
         Directory.Delete(folder, true);

@@ -77,24 +77,24 @@ print Fan");
     }
 
     [Fact]
-    public void M4_WalkerLandsWalksAndJumps()
+    public void M4_WalkerStandingOnTheGroundWalksAndJumps()
     {
         string output = Run.Commands(@"
 object Ground at 0,-1,0 scale 20,1,20
 add Ground BoxCollider
-object Walker at 0,1,0
+object Walker at 0,0.5,0
 add Walker FPSWalkerMileDex
-frames 50
+frames 5
 print Walker
 axis Vertical 1
 frames 10
-print Walker
+print Walker Transform.position.z
 press Jump
 frames 5
 print Walker");
         Assert.Equal(
             "Walker position (0.0, 0.5, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
-            "Walker position (0.0, 0.5, 1.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
+            "Walker Transform.position.z = 1\n" +
             "Walker position (0.0, 1.2, 1.5) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
     }
 

@@ -200,6 +200,40 @@ frames 3");
     }
 
     [Fact]
+    public void V8_AMovingScreenTogglesOnHittingAStillWallButNotWhenBothAreStill()
+    {
+        string output = Run.Commands(@"
+object Wall
+add Wall BoxCollider
+object Screen
+add Screen Rigidbody useGravity=false
+add Screen Renderer
+set Screen Renderer.material.mainTexture " + Movie + @"
+add Screen CollisionMoviePause
+send Screen OnCollisionEnter Wall
+set Screen Rigidbody.velocity 0,0,3
+send Screen OnCollisionEnter Wall");
+        Assert.EndsWith("WWW " + Movie + "\nMovieTexture movie Play\n", output);
+    }
+
+    [Fact]
+    public void V9_ASpeakerWithoutAClipPlaysNothingSoItsClipPlaysOnceGiven()
+    {
+        string output = Run.Commands(@"
+object Speaker
+add Speaker AudioSource
+object Zone
+add Zone PlaySoundOntrigger speaker=Speaker
+send Zone OnTriggerEnter
+frames 1
+print Speaker AudioSource.isPlaying
+set Speaker AudioSource.clip " + Sound + @"
+send Zone OnTriggerEnter
+send Zone OnTriggerEnter");
+        Assert.EndsWith("AudioSource Speaker [no clip] Play\nSpeaker AudioSource.isPlaying = False\nWWW " + Sound + "\nAudioSource Speaker [sound] Play\n", output);
+    }
+
+    [Fact]
     public void V9_DoorRisesOnEntryAndComesDownAfterLeaving()
     {
         string output = Run.Commands(@"
