@@ -3,13 +3,6 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>What a game embedding the input manager does: it shows the manager's menu in its OnGUI.</summary>
-public class ControlsMenu : MonoBehaviour
-{
-    public bool controls = true;
-    void OnGUI() { Inputs.Display(controls); }
-}
-
 public class InputTests
 {
     // An input manager with seven keys, three key axes and one mouse axis.
