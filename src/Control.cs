@@ -36,6 +36,8 @@ public class Control : MonoBehaviour
 		Network.Disconnect();
 		for(int a = 0; a < used.Length; a++)
 			used[a] = false;
+		axes.Clear();
+		target.ClearMe();
 	}
 	public float GetAxis(string name)
 	{
@@ -85,7 +87,11 @@ public class Control : MonoBehaviour
 	{
 		int nr = Number(player);
 		if(nr != -1)
+		{
 			used[nr] = false;
+			foreach(string name in playerAxes[nr].Keys)
+				axes.Remove(name);
+		}
 		target.ClearMe();
 	}
 	[RPC]
@@ -97,11 +103,6 @@ public class Control : MonoBehaviour
 	void Release(string name)
 	{
 		target.Released(name);
-	}
-	[RPC]
-	void ResetInputs()
-	{
-		target.ClearMe();
 	}
 	[RPC]
 	void SetAxis(string name, float value, NetworkMessageInfo info)

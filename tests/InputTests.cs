@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -216,6 +217,35 @@ print Mover");
         Inputs.Unlock("Lateral");
         Assert.Equal(1f, Inputs.GetAxis("Lateral"));
         Assert.EndsWith("Inputs.inputs.Length = 7\nMover position (1.0, 0.0, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
+    }
+
+    [Fact]
+    public void I2_NothingALeavingDeviceSentStaysHeldNorAfterTheServerStopsAndNoDeviceConnectsWithoutIt()
+    {
+        string output = Run.Commands(Manager("ipodEnableOnStart=true") + @"
+object Mover
+add Mover StrafeMover Speed=1
+add Mover Jumper
+add Mover ControlsMenu controls=false
+frames 1
+connect Phone
+connect Tablet
+rpc Phone InputManager SetAxis Lateral -1
+disconnect Phone
+frames 1
+print Mover
+rpc Tablet InputManager Press Jump
+click 165 170
+frames 3
+print Mover
+connect Watch
+rpc Watch InputManager Press Jump
+frames 1
+print Mover");
+        string rest = " rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)";
+        Assert.Equal(new[] { "Network.InitializeServer(8, 25000)", "Mover position (0.0, 0.0, 0.0)" + rest, "Network.Disconnect()",
+            "Mover position (0.0, 0.5, 0.0)" + rest, "Network: 127.0.0.1 can't connect, no server", "Mover position (0.0, 0.5, 0.0)" + rest },
+            output.Split('\n').Where(l => l.StartsWith("Mover") || l.StartsWith("Network")));
     }
 
     [Fact]
