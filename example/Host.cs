@@ -87,7 +87,14 @@ public class Host
             case "frame": case "frames": Engine.Frames(w.Count > 1 ? int.Parse(w[1]) : 1); break;
             case "axis": Input.SetAxis(w[1], float.Parse(w[2], Inv)); break;
             case "press": Input.Press(w[1]); break;
-            case "release": Input.Release(w[1]); break;
+            case "release":
+                {
+                    // A mouse button let go is also the GUI's MouseUp event.
+                    Input.Release(w[1]);
+                    int button;
+                    if (w[1].StartsWith("Mouse", StringComparison.OrdinalIgnoreCase) && int.TryParse(w[1].Substring(5), out button)) GUI.Release(button);
+                    break;
+                }
             case "mouse": Input.SetMouse(new Vector3(float.Parse(w[1], Inv), float.Parse(w[2], Inv), 0)); break;
             case "accel": Input.SetAcceleration((Vector3)Parse(typeof(Vector3), w[1])); break;
             case "click": GUI.Click(float.Parse(w[1], Inv), float.Parse(w[2], Inv), w.Count > 3 ? int.Parse(w[3]) : 0); break;
@@ -105,8 +112,24 @@ public class Host
                     break;
                 }
             case "rpc":
-                Network.ReceiveRPC(players[w[1]], Obj(w[2]).networkView, w[3], w.Skip(4).Select(Guess).ToArray());
-                break;
+                {
+                    GameObject g = Obj(w[2]);
+                    MethodInfo m = Methods(g, w[3]).FirstOrDefault(x => x.GetCustomAttribute<RPC>() != null);
+                    if (m == null) throw new ArgumentException(w[2] + " has no RPC " + w[3]);
+                    Network.ReceiveRPC(players[w[1]], g.networkView, w[3], Arguments(m, w.Skip(4)));
+                    break;
+                }
+            case "call":
+                {
+                    // A public static method of src/, as the game that embeds the scripts calls it.
+                    int dot = w[1].LastIndexOf('.');
+                    MethodInfo m = Engine.TypeByName(w[1].Substring(0, dot)).GetMethods(BindingFlags.Public | BindingFlags.Static)
+                        .FirstOrDefault(x => x.Name == w[1].Substring(dot + 1) && x.GetParameters().Length == w.Count - 2);
+                    if (m == null) throw new ArgumentException("no public static " + w[1] + " with " + (w.Count - 2) + " arguments");
+                    object result = m.Invoke(null, Arguments(m, w.Skip(2)));
+                    if (m.ReturnType != typeof(void)) Engine.Print(w[1] + " = " + Format(result));
+                    break;
+                }
             case "print": Print(w); break;
             case "objects":
                 Engine.Print("objects: " + string.Join(", ", Object.FindObjectsOfType(typeof(Transform)).Select(t => t.name)));
@@ -158,13 +181,26 @@ public class Host
         return c;
     }
 
+    // The methods of this name on the object's scripts.
+    static IEnumerable<MethodInfo> Methods(GameObject g, string name)
+    {
+        return g.GetComponents(typeof(MonoBehaviour))
+            .SelectMany(c => c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            .Where(m => m.Name == name);
+    }
+
+    // Each word read as the method's parameter in its place takes it.
+    object[] Arguments(MethodInfo m, IEnumerable<string> words)
+    {
+        ParameterInfo[] ps = m.GetParameters();
+        return words.Select((s, i) => Parse(ps[i].ParameterType, s)).ToArray();
+    }
+
     // The argument is handed over as what the receiving method takes.
     void Send(GameObject g, string message, string arg)
     {
         if (arg == null) { Engine.SendMessage(g, message, null, false); return; }
-        Type wanted = g.GetComponents(typeof(MonoBehaviour))
-            .SelectMany(c => c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-            .Where(m => m.Name == message && m.GetParameters().Length == 1)
+        Type wanted = Methods(g, message).Where(m => m.GetParameters().Length == 1)
             .Select(m => m.GetParameters()[0].ParameterType).FirstOrDefault();
         Engine.SendMessage(g, message, wanted == null ? Guess(arg) : wanted == typeof(Collision) ? new Collision(Obj(arg).collider, g.rigidbody) : Parse(wanted, arg), true);
     }
@@ -210,6 +246,7 @@ public class Host
             // NAME or NAME:WIDTHxHEIGHT, a blank picture.
             string[] parts = s.Split(':');
             int[] size = parts.Length > 1 ? parts[1].Split('x').Select(int.Parse).ToArray() : new[] { 64, 64 };
+            if (t == typeof(Cubemap)) return new Cubemap(size[0], TextureFormat.ARGB32, false) { name = parts[0] };
             return new Texture2D(size[0], size[1]) { name = parts[0] };
         }
         if (t.IsArray)

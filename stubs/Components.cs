@@ -183,7 +183,7 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 p) { return ViewportPointToRay(new Vector3(p.x / Screen.width, p.y / Screen.height, 0)); }
         public bool RenderToCubemap(Cubemap cubemap, int faceMask)
         {
-            Engine.Print("Camera " + name + " RenderToCubemap " + faceMask);
+            Engine.Print("Camera " + name + " RenderToCubemap [" + cubemap.name + "] " + faceMask);
             return true;
         }
     }

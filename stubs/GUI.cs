@@ -57,6 +57,11 @@ namespace UnityEngine
         {
             events.Add(new Event { type = EventType.MouseDown, button = button, mousePosition = new Vector2(x, y) });
         }
+        /// <summary>Host: a mouse button let go, at the pointer, for the next frame.</summary>
+        public static void Release(int button)
+        {
+            events.Add(new Event { type = EventType.MouseUp, button = button, mousePosition = Pointer });
+        }
         /// <summary>Host: a key pressed in the GUI for the next frame.</summary>
         public static void Key(KeyCode key, bool shift)
         {
@@ -70,9 +75,12 @@ namespace UnityEngine
             if (scripts.Length == 0) { events.Clear(); return; }
             foreach (Event e in events.ToArray()) Pass(scripts, e, true);
             events.Clear();
-            Pass(scripts, new Event { type = EventType.Repaint, mousePosition = new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y) }, false);
+            Pass(scripts, new Event { type = EventType.Repaint, mousePosition = Pointer }, false);
             sliders.Clear();
         }
+
+        // The pointer in GUI terms (top left origin).
+        static Vector2 Pointer { get { return new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y); } }
 
         static void Pass(MonoBehaviour[] scripts, Event e, bool isEvent)
         {

@@ -59,6 +59,7 @@ print Inputs.inputs.2.secondary");
     public void I2_RemoteDevicePressesReleasesAndSendsAxes()
     {
         string output = Run.Commands(Manager("ipodEnableOnStart=true") + @"
+object Jump
 object Mover
 add Mover Jumper
 add Mover StrafeMover Speed=1
@@ -209,14 +210,15 @@ add Mover StrafeMover Speed=1
 frames 1
 print Inputs.inputs.Length
 press d
+call Inputs.Lock Lateral
+frames 1
+print Mover
+call Inputs.Unlock Lateral
 frames 1
 print Mover");
         File.Delete(prefs);
-        Inputs.Lock("Lateral");
-        Assert.Equal(0f, Inputs.GetAxis("Lateral"));
-        Inputs.Unlock("Lateral");
-        Assert.Equal(1f, Inputs.GetAxis("Lateral"));
-        Assert.EndsWith("Inputs.inputs.Length = 7\nMover position (1.0, 0.0, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
+        Assert.EndsWith("Inputs.inputs.Length = 7\nMover position (0.0, 0.0, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
+            "Mover position (1.0, 0.0, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
     }
 
     [Fact]

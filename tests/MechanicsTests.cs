@@ -157,15 +157,18 @@ print Block(Clone)");
     }
 
     [Fact]
-    public void M8_ReflectionRendersItsCubemapEachFrame()
+    public void M8_ReflectionRendersItsOwnOrTheAssignedCubemapEachFrame()
     {
         string output = Run.Commands(@"
 object Probe
 add Probe Renderer
 add Probe Camera
 add Probe Reflection
+object Ball
+add Ball Camera
+add Ball Reflection cubemap=Sky:128x128
 frames 2");
-        Assert.Equal("Camera Probe RenderToCubemap 63\nCamera Probe RenderToCubemap 63\n", output);
+        Assert.Equal("Camera Probe RenderToCubemap [] 63\nCamera Ball RenderToCubemap [Sky] 63\nCamera Probe RenderToCubemap [] 63\nCamera Ball RenderToCubemap [Sky] 63\n", output);
     }
 
     [Fact]
@@ -195,5 +198,26 @@ print Scene SubstanceController.dirtyAmount");
         Assert.Contains("PlayerCam SSAOEffect.m_OcclusionIntensity = 2\nPlayerCam BloomAndLensFlares.bloomThreshhold = 1.2\nUnityEngine.RenderSettings.fogEndDistance = 15\n", output);
         Assert.Contains("Animation Lamp Play Light_Animation_01", output);
         Assert.EndsWith("Scene SubstanceController.dirtyAmount = 0.99\n", output);
+    }
+
+    [Fact]
+    public void M9_APressHandsTheViewToTheListedScriptsAndTheReleaseTakesItBack()
+    {
+        string output = Run.Commands(@"
+object Look
+add Look ContinuousRotator
+object Lamp
+add Lamp Light
+add Lamp Animation
+object Scene
+add Scene SubstanceController lum=Lamp ignoreDuringGUI=Look
+click 10 10
+frames 1
+print Look ContinuousRotator.enabled
+release Mouse0
+frames 1
+print Look ContinuousRotator.enabled");
+        Assert.Contains("Look ContinuousRotator.enabled = True\n", output);
+        Assert.Contains("Look ContinuousRotator.enabled = False\n", output);
     }
 }
