@@ -260,7 +260,7 @@ public class Host
             for (int i = 0; i < items.Length; i++) if (items[i] != null) a.SetValue(items[i], i);
             return a;
         }
-        if (t == typeof(GUIStyle)) return new GUIStyle(s);
+        if (t == typeof(GUIStyle)) return new GUIStyle();
         if (typeof(Object).IsAssignableFrom(t))
         {
             // NAME, or CLASS:NAME for a kind of t, such as ProceduralMaterial:Dirt for a Material.

@@ -40,7 +40,6 @@ namespace Boo.Lang.Runtime
                         case "op_Addition": return (int)(a + b);
                         case "op_Subtraction": return (int)(a - b);
                         case "op_Multiply": return (int)(a * b);
-                        case "op_Division": return (int)(a / b);
                         case "op_Modulus": return (int)(a % b);
                     }
                 }
@@ -52,7 +51,6 @@ namespace Boo.Lang.Runtime
                         case "op_Addition": return a + b;
                         case "op_Subtraction": return a - b;
                         case "op_Multiply": return a * b;
-                        case "op_Division": return a / b;
                         case "op_Modulus": return a % b;
                     }
                 }

@@ -15,7 +15,6 @@ namespace UnityEngine
         readonly Dictionary<string, object> props = new Dictionary<string, object>();
         public Shader shader;
         public Material() { name = "Default-Material"; shader = Shader.Find("Diffuse"); }
-        public Material(Shader shader) { this.shader = shader; }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
         public Color GetColor(string n) { object v; return props.TryGetValue(n, out v) ? (Color)v : Color.white; }
@@ -34,10 +33,9 @@ namespace UnityEngine
 
     public class ProceduralMaterial : Material
     {
-        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
         // A stand-in substance has every input that is asked for.
         public bool HasProceduralProperty(string inputName) { return true; }
-        public void SetProceduralFloat(string inputName, float value) { floats[inputName] = value; }
+        public void SetProceduralFloat(string inputName, float value) { }
         public void RebuildTextures() { Engine.Print("ProceduralMaterial.RebuildTextures " + name); }
     }
 
@@ -71,7 +69,6 @@ namespace UnityEngine
         internal static readonly byte[] BlankPng = Convert.FromBase64String(
             "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
-        public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
     }
 
     public class Cubemap : Texture
@@ -125,7 +122,6 @@ namespace UnityEngine
         readonly Playhead head;
         public AudioClip clip;
         public bool loop;
-        public float volume = 1;
         public AudioSource()
         {
             head = new Playhead(() => "AudioSource " + name + " [" + (clip == null ? "no clip" : clip.name) + "]",

@@ -165,8 +165,8 @@ namespace UnityEngine
             return g;
         }
 
-        // Copies what the engine would serialize: a script's public and [SerializeField] fields, an
-        // engine component's whole state. References into the copied tree point at the copies.
+        // Copies what the engine would serialize: a script's public fields, an engine component's whole
+        // state. References into the copied tree point at the copies.
         static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
         {
             for (Type t = from.GetType(); t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
@@ -174,7 +174,7 @@ namespace UnityEngine
                 {
                     bool script = from is MonoBehaviour;
                     if (t == typeof(MonoBehaviour)) continue;
-                    if (script && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
+                    if (script && !f.IsPublic) continue;
                     if (f.GetCustomAttribute<NonSerializedAttribute>() != null || f.IsInitOnly) continue;
                     object v = f.GetValue(from);
                     Object mapped;

@@ -20,18 +20,11 @@ namespace UnityEngine
         public static Event current { get; internal set; }
     }
 
-    public class GUIStyle
-    {
-        public string name = "";
-        public GUIStyle() { }
-        public GUIStyle(string name) { this.name = name; }
-    }
+    public class GUIStyle { }
 
     public class GUISkin : Object
     {
-        public GUIStyle label = new GUIStyle("label");
-        public GUIStyle button = new GUIStyle("button");
-        public GUIStyle GetStyle(string styleName) { return styleName == "button" ? button : styleName == "label" ? label : new GUIStyle(styleName); }
+        public GUIStyle GetStyle(string styleName) { return new GUIStyle(); }
     }
 
     public static class GUI
@@ -123,7 +116,6 @@ namespace UnityEngine
         public static bool Button(Rect r, Texture image, GUIStyle style) { Draw("Button", r, Tex(image)); return Hit(r); }
         public static void Label(Rect r, string text) { Draw("Label", r, Text(text)); }
         public static void Label(Rect r, string text, GUIStyle style) { Draw("Label", r, Text(text)); }
-        public static void Label(Rect r, Texture image) { Draw("Label", r, Tex(image)); }
         public static void Box(Rect r, string text) { Draw("Box", r, Text(text)); }
         public static void DrawTexture(Rect r, Texture image) { Draw("DrawTexture", r, Tex(image)); }
         public static void DrawTexture(Rect r, Texture image, ScaleMode scaleMode, bool alphaBlend, float imageAspect) { Draw("DrawTexture", r, Tex(image)); }

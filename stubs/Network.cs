@@ -8,7 +8,6 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public enum RPCMode { Server = 0, Others = 1, OthersBuffered = 5, All = 2, AllBuffered = 6 }
     public enum NetworkConnectionError { NoError = 0 }
 
     public struct NetworkPlayer
@@ -36,11 +35,9 @@ namespace UnityEngine
 
         public NetworkView() { owner = Network.player; }
 
-        public void RPC(string name, RPCMode mode, params object[] args) { Print(name, mode.ToString(), args); }
-        public void RPC(string name, NetworkPlayer target, params object[] args) { Print(name, "player " + target, args); }
-        void Print(string name, string to, object[] args)
+        public void RPC(string name, NetworkPlayer target, params object[] args)
         {
-            Engine.Print("NetworkView " + this.name + " RPC " + name + " to " + to + "(" + string.Join(", ", args.Select(a => a is Object ? ((Object)a).name : Convert.ToString(a, System.Globalization.CultureInfo.InvariantCulture))) + ")");
+            Engine.Print("NetworkView " + this.name + " RPC " + name + " to player " + target + "(" + string.Join(", ", args.Select(a => a is Object ? ((Object)a).name : Convert.ToString(a, System.Globalization.CultureInfo.InvariantCulture))) + ")");
         }
     }
 
@@ -57,7 +54,6 @@ namespace UnityEngine
 
         public static NetworkPlayer player { get; private set; }
         public static bool isServer { get; private set; }
-        public static NetworkPlayer[] connections { get { return remotes.ToArray(); } }
 
         public static NetworkConnectionError InitializeServer(int connections, int listenPort, bool useNat)
         {

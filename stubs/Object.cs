@@ -55,7 +55,6 @@ namespace UnityEngine
         public int layer;
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -65,7 +64,6 @@ namespace UnityEngine
 
         public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
         public void SetActive(bool value) { activeSelf = value; }
-        public GameObject gameObject { get { return this; } }
 
         public Component AddComponent(Type type) { return Engine.AddComponent(this, type, null); }
         public Component AddComponent(string className) { return AddComponent(Engine.TypeByName(className)); }
@@ -116,7 +114,6 @@ namespace UnityEngine
         public void SendMessage(string methodName) { Engine.Send(this, methodName, null, false, true); }
         public void SendMessage(string methodName, object value) { Engine.Send(this, methodName, value, true, true); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { Engine.Send(this, methodName, value, true, options == SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName) { Engine.Broadcast(this, methodName, null, false, true); }
         public void BroadcastMessage(string methodName, object value) { Engine.Broadcast(this, methodName, value, true, true); }
         public void SendMessageUpwards(string methodName, object value, SendMessageOptions options) { Engine.Upwards(this, methodName, value, options == SendMessageOptions.RequireReceiver); }
 
@@ -128,9 +125,7 @@ namespace UnityEngine
             GameObject g = new GameObject(type.ToString());
             g.AddComponent<MeshFilter>();
             g.AddComponent<MeshRenderer>();
-            if (type == PrimitiveType.Sphere) g.AddComponent<SphereCollider>();
-            else if (type == PrimitiveType.Capsule) g.AddComponent<CapsuleCollider>();
-            else g.AddComponent<BoxCollider>();
+            g.AddComponent<BoxCollider>();
             return g;
         }
     }
@@ -153,21 +148,13 @@ namespace UnityEngine
         public GUIText guiText { get { return owner.guiText; } }
         public NetworkView networkView { get { return owner.networkView; } }
         public ParticleEmitter particleEmitter { get { return owner.particleEmitter; } }
-        public Animation animation { get { return owner.animation; } }
 
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponent<T>() where T : Component { return owner.GetComponent<T>(); }
         public Component GetComponent(string type) { return owner.GetComponent(type); }
-        public Component GetComponentInChildren(Type type) { return owner.GetComponentInChildren(type); }
-        public Component[] GetComponentsInChildren(Type type) { return owner.GetComponentsInChildren(type); }
-        public T[] GetComponentsInChildren<T>() where T : Component { return owner.GetComponentsInChildren<T>(); }
 
-        public void SendMessage(string methodName) { owner.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
-        public void BroadcastMessage(string methodName) { owner.BroadcastMessage(methodName); }
         public void BroadcastMessage(string methodName, object value) { owner.BroadcastMessage(methodName, value); }
-        public void SendMessageUpwards(string methodName, object value, SendMessageOptions options) { owner.SendMessageUpwards(methodName, value, options); }
     }
 
     public class Behaviour : Component
@@ -204,7 +191,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool started;
-        public bool useGUILayout = true;
 
         public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
@@ -221,8 +207,6 @@ namespace UnityEngine
     public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ExecuteInEditMode : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class RPC : Attribute { }
 }

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+    public enum ForceMode { Force = 0, Impulse = 1 }
     [Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4, CollidedSides = 1, CollidedAbove = 2, CollidedBelow = 4 }
 
     public struct LayerMask
@@ -53,12 +53,6 @@ namespace UnityEngine
         public float radius = 0.5f;
         internal override Vector3 LocalSize { get { return Vector3.one * radius * 2; } }
     }
-    public class CapsuleCollider : Collider
-    {
-        public float radius = 0.5f, height = 2;
-        internal override Vector3 LocalSize { get { return new Vector3(radius * 2, height, radius * 2); } }
-    }
-    public class MeshCollider : Collider { }
 
     public class CharacterController : Collider
     {
@@ -124,11 +118,8 @@ namespace UnityEngine
         {
             sleeping = false;
             if (mode == ForceMode.Force) velocity += force / mass * Time.fixedDeltaTime;
-            else if (mode == ForceMode.Impulse) velocity += force / mass;
-            else if (mode == ForceMode.VelocityChange) velocity += force;
-            else velocity += force * Time.fixedDeltaTime;
+            else velocity += force / mass;
         }
-        public void AddForceAtPosition(Vector3 force, Vector3 position) { AddForce(force, ForceMode.Force); }
         public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode) { AddForce(force, mode); }
         public void Sleep() { sleeping = true; velocity = Vector3.zero; }
 
@@ -142,15 +133,10 @@ namespace UnityEngine
 
     public class Collision
     {
-        public Collider collider { get; internal set; }
-        public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
-        public Rigidbody rigidbody { get { return collider.rigidbody; } }
         public Vector3 relativeVelocity { get; internal set; }
         /// <summary>Host: a collision with this collider, received by an object with this body (or none).</summary>
         public Collision(Collider other, Rigidbody own)
         {
-            collider = other;
             relativeVelocity = (other.rigidbody == null ? Vector3.zero : other.rigidbody.velocity) - (own == null ? Vector3.zero : own.velocity);
         }
     }
@@ -160,7 +146,6 @@ namespace UnityEngine
         public Vector3 point { get; internal set; }
         public float distance { get; internal set; }
         public Collider collider { get; internal set; }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
 
     public static class Physics
@@ -201,10 +186,6 @@ namespace UnityEngine
         {
             RaycastHit hit;
             return Raycast(origin, direction, out hit, distance, layerMask);
-        }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo)
-        {
-            return Raycast(ray.origin, ray.direction, out hitInfo, float.PositiveInfinity, -1);
         }
         public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask)
         {

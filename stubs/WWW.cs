@@ -24,10 +24,8 @@ namespace UnityEngine
             Engine.downloads.Add(this);
         }
 
-        public string url { get { return address; } }
         public float progress { get { return done; } }
         public bool isDone { get { return done >= 1 || failure != null; } }
-        public string error { get { return failure; } }
 
         /// <summary>Where a URL is read from: file:// on disk, anything else under WWW_ROOT/host/path.</summary>
         public static string LocalPath(string url)
