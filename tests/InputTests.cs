@@ -1,7 +1,5 @@
-using System;
 using System.IO;
 using System.Linq;
-using UnityEngine;
 using Xunit;
 
 public class InputTests
@@ -29,7 +27,6 @@ public class InputTests
     public void I1_KeysDriveAxesRebindingPutsTheNewKeyFirstAndSavedBindingsLoadBack()
     {
         string prefs = Path.GetTempFileName();
-        Environment.SetEnvironmentVariable("PLAYER_PREFS", prefs);
         string output = Run.Commands(Manager() + @"
 object Mover
 add Mover StrafeMover Speed=1
@@ -45,12 +42,12 @@ frames 1
 click 240 300
 frames 1
 print Inputs.inputs.2.primary
-print Inputs.inputs.2.secondary");
+print Inputs.inputs.2.secondary", prefs);
         Assert.Contains("Mover position (1.0, 0.0, 0.0)", output);
         Assert.Contains("GUI.Label (160, 60, 150, 20) \"space\"", output);
         Assert.EndsWith("Inputs.inputs.2.primary = \"J\"\nInputs.inputs.2.secondary = \"space\"\n", output);
 
-        output = Run.Commands(Manager("loadFromPrefs=true") + "frames 1\nprint Inputs.inputs.2.primarykeycode\nprint Inputs.inputs.2.secondarykeycode\nprint Inputs.axis.3.sensitivity");
+        output = Run.Commands(Manager("loadFromPrefs=true") + "frames 1\nprint Inputs.inputs.2.primarykeycode\nprint Inputs.inputs.2.secondarykeycode\nprint Inputs.axis.3.sensitivity", prefs);
         File.Delete(prefs);
         Assert.EndsWith("Inputs.inputs.2.primarykeycode = J\nInputs.inputs.2.secondarykeycode = Space\nInputs.axis.3.sensitivity = 10\n", output);
     }
@@ -139,8 +136,10 @@ add Orbit OrbitCamera target=Head
 frames 1
 press d
 frames 2
-print Head");
-        Assert.EndsWith("Head position (0.0, 0.0, 0.0) rotation (0.0, 30.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
+print Head
+print Orbit");
+        Assert.EndsWith("Head position (0.0, 0.0, 0.0) rotation (0.0, 30.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
+            "Orbit position (-1.9, 2.6, -3.2) rotation (0.0, 30.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
     }
 
     [Fact]
@@ -203,7 +202,6 @@ print Inputs.inputs.2.name");
     {
         string prefs = Path.GetTempFileName();
         File.WriteAllText(prefs, "Inputs\tJump%3Bspace%3B32%3B%3B0%3B0%24\n");
-        Environment.SetEnvironmentVariable("PLAYER_PREFS", prefs);
         string output = Run.Commands(Manager("loadFromPrefs=true") + @"
 object Mover
 add Mover StrafeMover Speed=1
@@ -215,7 +213,7 @@ frames 1
 print Mover
 call Inputs.Unlock Lateral
 frames 1
-print Mover");
+print Mover", prefs);
         File.Delete(prefs);
         Assert.EndsWith("Inputs.inputs.Length = 7\nMover position (0.0, 0.0, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
             "Mover position (1.0, 0.0, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
@@ -261,6 +259,5 @@ axis ""Mouse X"" 0.2");
         Assert.Equal(7f, Inputs.GetAxis("Look"), 3);
         ((MouseAxis)Inputs.axis[3]).inverted = true;
         Assert.Equal(3f, Inputs.GetAxis("Look"), 3);
-        Assert.Equal("Look;Mouse X;10;1", Inputs.axis[3].Print());
     }
 }

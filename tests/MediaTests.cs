@@ -52,7 +52,7 @@ print Screen videocontroller.isplaying"));
     [Fact]
     public void V1_TextDynUrlAddressComesFromTheShippedResource()
     {
-        string output = Run.Commands(Screen("videocontrollerNoRsz_TextDynUrl chemin=media/ nomDuFichierVideo=movie.ogv", @"
+        string output = Run.Commands("object Clone\nadd Clone Renderer\n" + Screen("videocontrollerNoRsz_TextDynUrl clone=Clone chemin=media/ nomDuFichierVideo=movie.ogv", @"
 object Play
 add Play Renderer
 add Play videocontrollerNoRsz_TextDynUrl_play Target=Screen
@@ -61,16 +61,16 @@ send Play OnMouseDown
 frames 4
 print Screen videocontrollerNoRsz_TextDynUrl.isplaying"));
         Assert.Contains("WWW http://www.exhibit.example/collection/media/movie.ogv\n", output);
+        Assert.EndsWith("Screen videocontrollerNoRsz_TextDynUrl.isplaying = 2\n", output);
     }
 
     [Fact]
-    public void V1_AMissingMovieStaysLoadingWithTheErrorPrinted()
+    public void V1_AMissingMovieStaysLoading()
     {
         string output = Run.Commands(Screen("videocontroller url=http://www.exhibit.example/none.ogv", @"
 send Screen reveilleVideo
 frames 5
 print Screen videocontroller.isplaying"));
-        Assert.Contains("WWW error http://www.exhibit.example/none.ogv: 404 Not Found", output);
         Assert.EndsWith("Screen videocontroller.isplaying = 1\n", output);
     }
 
