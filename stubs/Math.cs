@@ -278,7 +278,7 @@ namespace UnityEngine
                 tmin = Math.Max(tmin, Math.Min(t1, t2));
                 tmax = Math.Min(tmax, Math.Max(t1, t2));
             }
-            distance = (float)Math.Max(0, tmin);
+            distance = (float)tmin;
             return tmin >= 0 && tmax > tmin;
         }
     }
