@@ -73,7 +73,7 @@ public class GuardDogGalleryPanel : MonoBehaviour
 				windowOn2 = true;
 				windowOn3 = false;
 			}
-			if (GUI.Button(new Rect(700f, 10f, 300f, 150f), picture2, customBox) && windowOn2 == flag) windowRect2 = GUI.Window(0, windowRect2, WindowFunction, videoTexture1);
+			GUI.Button(new Rect(700f, 10f, 300f, 150f), picture2, customBox); if (windowOn2 == flag) windowRect2 = GUI.Window(0, windowRect2, WindowFunction, videoTexture1);
 			if (windowOn3 == flag) windowRect3 = GUI.Window(0, windowRect3, WindowFunction, videoTexture2);
 		}
 	}

@@ -14,7 +14,8 @@ public class OpenSiteWebEvalOnMouseDown : UnityEngine.MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		UnityEngine.Debug.Log("livre clique" + siteweb);
-		if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.OSXWebPlayer)
+		if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.OSXWebPlayer
+			|| UnityEngine.Application.platform == UnityEngine.RuntimePlatform.WindowsWebPlayer)
 			UnityEngine.Application.ExternalCall("window.open", siteweb);
 		else
 		{

@@ -51,7 +51,7 @@ public class ShiftedHotspot : MonoBehaviour
         }
         if (GUI.Button(new Rect(500, 180, 500, 10), string.Empty))
             { windowOn2 = true; windowOn3 = false; }
-        if (GUI.Button(new Rect(1250, 20, 300, 150), picture2, customBox))
+        GUI.Button(new Rect(1250, 20, 300, 150), picture2, customBox);
 
         {
             if (windowOn2==True)

@@ -55,7 +55,7 @@ public class VelasquezHotspot : MonoBehaviour
         }
         if (GUI.Button(new Rect(500, 205, 500, 5), string.Empty))
             { windowOn2 = true; windowOn3 = false; }
-        if (GUI.Button(new Rect(700, 10, 300, 150), picture2, customBox))
+        GUI.Button(new Rect(700, 10, 300, 150), picture2, customBox);
 
         {
             if (windowOn2==True)

@@ -30,7 +30,12 @@ add Book OpenSiteWebLinkOnMouseDown siteweb=http://exhibit.example/livre.html
 send Book OnClick
 platform OSXWebPlayer
 send Book OnClick
-send Book OnMouseDown");
+send Book OnMouseDown
+object Page
+add Page OpenSiteWebEvalOnMouseDown siteweb=http://exhibit.example/livre.html
+platform WindowsWebPlayer
+send Page OnMouseDown");
+        Assert.EndsWith("Log: livre cliquehttp://exhibit.example/livre.html\nApplication.ExternalCall(\"window.open\", \"http://exhibit.example/livre.html\")\n", output);
         Assert.Contains("Log: livre cliquehttp://exhibit.example/livre.html\nLog: livre en mode editeur\nApplication.OpenURL(\"http://exhibit.example/livre.html\")", output);
         Assert.Contains("Application.ExternalCall(\"window.open\", \"http://exhibit.example/livre.html\")", output);
         Assert.Contains("Application.OpenURL(\"javascript:void(window.open('http://exhibit.example/livre.html'))\")", output);
@@ -85,6 +90,20 @@ frames 1");
         Assert.Equal(2, passes.Length);
         Assert.Contains("GUI.Window (500, 250, 595, 415) [video2]", passes[1]);
         Assert.DoesNotContain("GUI.", passes[1].Substring(passes[1].IndexOf("[video2]") + 8));
+    }
+
+    [Fact]
+    public void L5_ZonePanelKeepsTheFirstVideoWindowOpen()
+    {
+        string output = Run.Commands(@"
+object Visitor
+add Visitor BoxCollider
+object Zone
+add Zone MargueriteTriggerPanel picture1=pic1 picture2=pic2 videoTexture1=video1 videoTexture2=video2
+send Zone OnTriggerEnter Visitor
+click 510 220
+frames 2");
+        Assert.Equal(2, output.Split("GUI.Window (500, 190, 595, 415) [video1]").Length - 1);
     }
 
     [Fact]
