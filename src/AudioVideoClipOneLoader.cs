@@ -17,9 +17,10 @@ public class AudioVideoClipOneLoader : MonoBehaviour
     {
         WWW www = new WWW(url);
         MovieTexture movieTexture = www.movie;
-        // Polls once per frame until the movie can start playing.
+        // Polls once per frame until the movie can start playing, and gives up if the download fails.
         while (!movieTexture.isReadyToPlay)
         {
+            if (www.error != null) yield break;
             yield return 0;
         }
         @object.renderer.material.mainTexture = movieTexture;

@@ -14,7 +14,7 @@ public class AudioVideoClipTwoLoader : MonoBehaviour
         url = "http://media.example/Media/SC1/sc1-va-02.ogg";
     }
     /// <summary>
-    /// Runs as a coroutine; each release downloads again and waits frame by frame until playable.
+    /// Runs as a coroutine; each release downloads again and waits frame by frame until playable, or gives up if the download fails.
     /// </summary>
     public virtual System.Collections.IEnumerator OnMouseUp()
     {
@@ -22,6 +22,7 @@ public class AudioVideoClipTwoLoader : MonoBehaviour
         MovieTexture movieTexture = www.movie;
         while (!movieTexture.isReadyToPlay)
         {
+            if (www.error != null) yield break;
             yield return 0;
         }
         @object.renderer.material.mainTexture = movieTexture;

@@ -134,7 +134,9 @@ public class audiovideocontroller : UnityEngine.MonoBehaviour
 		{
 			// Playback starts only when both the video and the separate audio are ready, which
 			// keeps them in step.
-			if (Movie.isReadyToPlay && ((UnityEngine.Component)this).audio.clip.isReadyToPlay)
+			if (www.error != null || AudioDownload.error != null)
+				stopmovie();
+			else if (Movie.isReadyToPlay && ((UnityEngine.Component)this).audio.clip.isReadyToPlay)
 			{
 				startmovie();
 			}

@@ -146,7 +146,9 @@ public class audiovideocontroller_TextDynUrl : UnityEngine.MonoBehaviour
 		if (isplaying == 1)
 		{
 			// Both downloads must be ready before playback starts.
-			if (Movie.isReadyToPlay && ((UnityEngine.Component)this).audio.clip.isReadyToPlay)
+			if (www.error != null || AudioDownload.error != null)
+				stopmovie();
+			else if (Movie.isReadyToPlay && ((UnityEngine.Component)this).audio.clip.isReadyToPlay)
 			{
 				startmovie();
 			}

@@ -129,7 +129,9 @@ public class videocontroller : MonoBehaviour
 	{
 		if (isplaying == 1)
 		{
-			if (!movie.isReadyToPlay)
+			if (www.error != null)
+				stopmovie();
+			else if (!movie.isReadyToPlay)
 			{
 				// Red swings between -1 and 1 about twice per second while green and blue stay at
 				// 1.
@@ -159,8 +161,7 @@ public class videocontroller : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		// Needs movie, so a click before the first load fails.
-		audio.clip = movie.audioClip;
+		if (movie != null) audio.clip = movie.audioClip;
 		if (isplaying == 2)
 		{
 			MovieController(2);

@@ -142,7 +142,9 @@ public class videocontroller4_3 : UnityEngine.MonoBehaviour
 	{
 		if (isplaying == 1)
 		{
-			if (Movie.isReadyToPlay)
+			if (Download.error != null)
+				stopmovie();
+			else if (Movie.isReadyToPlay)
 			{
 				startmovie();
 			}
@@ -187,7 +189,7 @@ public class videocontroller4_3 : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual /*UnityEngine.*/void OnMouseDown()
 	{
-		((UnityEngine.Component)this).audio.clip = Movie.audioClip;
+		if (Movie != null) ((UnityEngine.Component)this).audio.clip = Movie.audioClip;
 		if (isplaying == 2)
 		{
 			MovieController(2);

@@ -122,7 +122,9 @@ public class videocontrollerNoRsz : MonoBehaviour
 	{
 		if (isplaying == 1)
 		{
-			if (!movie.isReadyToPlay)
+			if (www.error != null)
+				stopmovie();
+			else if (!movie.isReadyToPlay)
 			{
 				// About two pulses per second on red while loading.
 				float pulse = Mathf.Sin(Time.time * 12f);
@@ -151,8 +153,7 @@ public class videocontrollerNoRsz : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		// Throws if no load has yet created movie.
-		audio.clip = movie.audioClip;
+		if (movie != null) audio.clip = movie.audioClip;
 		// A click pauses while playing and starts from stopped; loading and paused ignore the
 		// click.
 		if (isplaying == 2)

@@ -121,7 +121,9 @@ public class videocontrollerNoRszMedia : MonoBehaviour
 	{
 		if (isplaying == 1)
 		{
-			if (!movie.isReadyToPlay)
+			if (www.error != null)
+				stopmovie();
+			else if (!movie.isReadyToPlay)
 			{
 				// Red pulses with a period of about 0.52 seconds while buffering.
 				float pulse = Mathf.Sin(Time.time * 12f);
@@ -150,8 +152,7 @@ public class videocontrollerNoRszMedia : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		// Throws before the first load because movie is still null.
-		audio.clip = movie.audioClip;
+		if (movie != null) audio.clip = movie.audioClip;
 		if (isplaying == 2)
 		{
 			MovieController(2);

@@ -118,7 +118,9 @@ public class videocontrollerNoRszXXXX : MonoBehaviour
 	{
 		if (isplaying == 1)
 		{
-			if (!movie.isReadyToPlay)
+			if (www.error != null)
+				stopmovie();
+			else if (!movie.isReadyToPlay)
 			{
 				// Overwritten by the green and blue channels below within the same frame.
 				renderer.material.color = Color.green;
@@ -149,8 +151,7 @@ public class videocontrollerNoRszXXXX : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		// Throws if clicked before any load sets movie.
-		audio.clip = movie.audioClip;
+		if (movie != null) audio.clip = movie.audioClip;
 		if (isplaying == 2)
 		{
 			MovieController(2);

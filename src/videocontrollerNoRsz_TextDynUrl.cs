@@ -138,7 +138,9 @@ public class videocontrollerNoRsz_TextDynUrl : MonoBehaviour
 	{
 		if (isplaying == 1)
 		{
-			if (!movie.isReadyToPlay)
+			if (www.error != null)
+				stopmovie();
+			else if (!movie.isReadyToPlay)
 			{
 				// No colour pulse here, only progress in w, from 0 to 1, for the shader.
 				renderer.material.SetVector("_Datas", new Vector4(1f, 1f, Time.time * 4f, www.progress));
@@ -156,8 +158,7 @@ public class videocontrollerNoRsz_TextDynUrl : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		// Throws if movie has not been created yet.
-		audio.clip = movie.audioClip;
+		if (movie != null) audio.clip = movie.audioClip;
 		if (isplaying == 2)
 		{
 			MovieController(2);

@@ -26,6 +26,7 @@ namespace UnityEngine
 
         public float progress { get { return done; } }
         public bool isDone { get { return done >= 1 || failure != null; } }
+        public string error { get { return failure; } }
 
         /// <summary>Where a URL is read from: file:// on disk, anything else under WWW_ROOT/host/path.</summary>
         public static string LocalPath(string url)

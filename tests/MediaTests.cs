@@ -65,13 +65,15 @@ print Screen videocontrollerNoRsz_TextDynUrl.isplaying"));
     }
 
     [Fact]
-    public void V1_AMissingMovieStaysLoading()
+    public void V1_AMissingMovieStopsAndAPlayLoadsItAgain()
     {
-        string output = Run.Commands(Screen("videocontroller url=http://www.exhibit.example/none.ogv", @"
+        string output = Run.Commands(Screen("videocontroller4_3 url=http://www.exhibit.example/none.ogv", @"
 send Screen reveilleVideo
-frames 5
-print Screen videocontroller.isplaying"));
-        Assert.EndsWith("Screen videocontroller.isplaying = 1\n", output);
+frames 3
+print Screen videocontroller4_3.isplaying
+send Screen MovieController 1
+print Screen videocontroller4_3.isplaying"));
+        Assert.EndsWith("isplaying = 0\nWWW http://www.exhibit.example/none.ogv\nScreen videocontroller4_3.isplaying = 1\n", output);
     }
 
     [Fact]
