@@ -33,6 +33,11 @@ public class AudioVideoHoverTrigger : UnityEngine.MonoBehaviour
 		}
 	}
 	
+	public virtual /*UnityEngine.*/void OnTriggerExit(UnityEngine.Collider other)
+	{
+		((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale / 0.9f;
+	}
+	
 	public virtual /*UnityEngine.*/void Update()
 	{
 		// Tinted green while the target is loading, playing or paused. Otherwise white, or the
