@@ -56,9 +56,9 @@ public class Inputs : MonoBehaviour
 			if(GUI.Toggle(new Rect(160, 165, 80, 18), enableIpod, !enableIpod?"disabled":"enabled") != enableIpod)
 			{
 				enableIpod = !enableIpod;
-				if(enableIpod)
+				if(enableIpod && control)
 					control.StartServer();
-				else
+				else if(control)
 					control.StopServer();
 			}
 			if (GUI.Button(new Rect(15, 255, 100, 20), "Controls"))
@@ -193,7 +193,7 @@ public class Inputs : MonoBehaviour
 		foreach(Inputs obj in objs) // if there are more copies of the script there will be destroyed
 			if(obj != this)
 			{
-				GameObject.Destroy(gameObject);
+				GameObject.DestroyImmediate(gameObject);
 				return;
 			}
 		GameObject.DontDestroyOnLoad(gameObject); // to remain after changing levels

@@ -195,6 +195,13 @@ frames 2
 print Second
 print Inputs.inputs.2.name");
         Assert.EndsWith("Second is gone\nInputs.inputs.2.name = \"Jump\"\n", output);
+        output = Run.Commands(Manager() + @"
+object Second
+add Second Inputs ""defaultInputs=new 1"" ""defaultAxis=new 0"" ""defaultMouseAxis=new 0""
+frames 2
+print InputManager
+print Second");
+        Assert.Single(output.Split('\n'), l => l.EndsWith(" is gone"));
     }
 
     [Fact]
@@ -246,6 +253,19 @@ print Mover");
         Assert.Equal(new[] { "Network.InitializeServer(8, 25000)", "Mover position (0.0, 0.0, 0.0)" + rest, "Network.Disconnect()",
             "Mover position (0.0, 0.5, 0.0)" + rest, "Network: 127.0.0.1 can't connect, no server", "Mover position (0.0, 0.5, 0.0)" + rest },
             output.Split('\n').Where(l => l.StartsWith("Mover") || l.StartsWith("Network")));
+    }
+
+    [Fact]
+    public void I2_TheOptionsToggleNeedsNoControl()
+    {
+        string output = Run.Commands(@"
+object InputManager
+add InputManager Inputs ""defaultInputs=new 0"" ""defaultAxis=new 0"" ""defaultMouseAxis=new 0""
+add InputManager ControlsMenu controls=false
+frames 1
+click 165 170
+frames 1");
+        Assert.DoesNotContain("Exception", output);
     }
 
     [Fact]
