@@ -30,7 +30,7 @@ public void Update()
 {
 // Seeds both the working angles and the return angles from the current pose, so dragging starts
 // from where the camera already points.
-if(Input.GetButtonDown(this.inputButton) && this.returnToOnClick)
+if(Input.GetButtonDown(this.inputButton))
 {
 this.hRotation=this.mc.rotationObject.transform.localEulerAngles.y;
 this.vRotation=this.mc.rotationObject.transform.localEulerAngles.x;

@@ -29,9 +29,8 @@ public class MouseLook : UnityEngine.MonoBehaviour {
         UnityEngine.Quaternion yQuaternion = default(UnityEngine.Quaternion);
         UnityEngine.Quaternion xQuaternion = default(UnityEngine.Quaternion);
         UnityEngine.Debug.Log(xQuaternion);
-        // This threshold gates every mode, even MouseY. Vertical input takes effect only while the
-        // horizontal stick is past 0.2.
-        if (UnityEngine.Mathf.Abs(Inputs.GetAxis("Horizontal")) >= 0.2f)
+        // Input under 0.2 in magnitude on both sticks is a dead zone that skips every mode.
+        if (UnityEngine.Mathf.Abs(Inputs.GetAxis("Horizontal")) >= 0.2f || UnityEngine.Mathf.Abs(Inputs.GetAxis("Vertical")) >= 0.2f)
         {
             if (this.axes == RotationAxes2.MouseXAndY)
             {

@@ -17,13 +17,13 @@ public class MouseLookRotator : MonoBehaviour
 	{
 		// Halving maps the slider to a multiplier: the default 2 gives 1x and the maximum 10 gives
 		// 5x.
-		float SensibiliteChoix_x = SensibiliteX * (RotationSliderValue / 2);
-		float SensibiliteChoix_y = SensibiliteY * (RotationSliderValue / 2);
+		float SensibiliteChoix_x = SensibiliteX * Time.deltaTime * (RotationSliderValue / 2);
+		float SensibiliteChoix_y = SensibiliteY * Time.deltaTime * (RotationSliderValue / 2);
 		Quaternion yQuaternion = default(Quaternion);
 		Quaternion xQuaternion = default(Quaternion);
 		Debug.Log(xQuaternion);
-		// Horizontal input under 0.2 in magnitude skips every mode, including vertical-only.
-		if (!(Mathf.Abs(Inputs.GetAxis("Horizontal")) >= 0.2f))
+		// Input under 0.2 in magnitude on both axes is a dead zone that skips every mode.
+		if (!(Mathf.Abs(Inputs.GetAxis("Horizontal")) >= 0.2f) && !(Mathf.Abs(Inputs.GetAxis("Vertical")) >= 0.2f))
 		{
 			return;
 		}
@@ -89,10 +89,9 @@ public class MouseLookRotator : MonoBehaviour
 	public MouseLookRotator()
 	{
 		axes = RotationAxes2.MouseXAndY;
-		// Time.deltaTime is read once at construction, so this stays fixed rather than scaling
-		// with each frame.
-		SensibiliteX = Time.deltaTime * 3;
-		SensibiliteY = Time.deltaTime * 3;
+		// Degrees per second of full input; Update scales them by each frame's time.
+		SensibiliteX = 3;
+		SensibiliteY = 3;
 		minimumX = -360;
 		maximumX = 360;
 		minimumY = -60;

@@ -25,7 +25,7 @@ public class PlayerMover : MonoBehaviour
 			}
 			// The input is negated, so positive input moves along local -Z. Slider value 2 gives
 			// 1x Speed.
-			transform.Translate(Vector3.forward * -Inputs.GetAxis(RuntimeServices.op_Addition("Vertical", PlayerSuffix)) * Speed * (SpeedSliderValue / 2), Space.Self);
+			transform.Translate(Vector3.forward * -Inputs.GetAxis(RuntimeServices.op_Addition("Vertical", PlayerSuffix)) * Speed * Time.deltaTime * (SpeedSliderValue / 2), Space.Self);
 		}
 	}
 	
@@ -35,7 +35,7 @@ public class PlayerMover : MonoBehaviour
 	
 	public PlayerMover()
 	{
-		Speed = Time.deltaTime * 0.06f;
+		Speed = 0.06f;
 		rotation = Vector3.zero;
 		moveable = true;
 		PlayerSuffix = string.Empty;

@@ -104,8 +104,13 @@ frames 3
 print MC.RotationPoint Transform.localEulerAngles
 release Fire1
 frames 1
+print MC.RotationPoint Transform.localEulerAngles
+set Rig MCButtonLook.returnToOnClick false
+press Fire1
+frames 3
 print MC.RotationPoint Transform.localEulerAngles");
-        Assert.Equal("MC.RotationPoint Transform.localEulerAngles = (0.0, 90.0, 0.0)\nMC.RotationPoint Transform.localEulerAngles = (0.0, 0.0, 0.0)\n", output);
+        Assert.Equal("MC.RotationPoint Transform.localEulerAngles = (0.0, 90.0, 0.0)\nMC.RotationPoint Transform.localEulerAngles = (0.0, 0.0, 0.0)\n" +
+            "MC.RotationPoint Transform.localEulerAngles = (0.0, 90.0, 0.0)\n", output);
     }
 
     [Fact]

@@ -112,17 +112,20 @@ object Walker
 add Walker ForwardMover Speed=1
 object Planar
 add Planar PlanarMover
+object Pusher
+add Pusher PlayerMover Speed=1
 frames 1
 press space
 press w
 frames 2
 print Jumper
 print Walker
-print Planar");
+print Planar
+print Pusher Transform.position.z");
         Assert.EndsWith(
             "Jumper position (0.0, 1.0, 0.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
             "Walker position (0.0, 0.0, -2.0) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
-            "Planar position (0.0, 0.0, 0.2) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
+            "Planar position (0.0, 0.0, 0.2) rotation (0.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\nPusher Transform.position.z = -0.04\n", output);
     }
 
     [Fact]
@@ -131,15 +134,25 @@ print Planar");
         string output = Run.Commands(Manager() + @"
 object Head
 add Head MouseLook axes=MouseX sensitivityX=15
+object Nod
+add Nod MouseLook axes=MouseY sensitivityY=15
+object Turn
+add Turn MouseLookRotator axes=MouseY
 object Orbit
 add Orbit OrbitCamera target=Head
 frames 1
 press d
 frames 2
 print Head
-print Orbit");
-        Assert.EndsWith("Head position (0.0, 0.0, 0.0) rotation (0.0, 30.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
+print Orbit
+release d
+press w
+frames 2
+print Nod
+print Turn Transform.localEulerAngles.x");
+        Assert.Contains("Head position (0.0, 0.0, 0.0) rotation (0.0, 30.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
             "Orbit position (-1.9, 2.6, -3.2) rotation (0.0, 30.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
+        Assert.EndsWith("Nod position (0.0, 0.0, 0.0) rotation (330.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\nTurn Transform.localEulerAngles.x = 359.88\n", output);
     }
 
     [Fact]
