@@ -67,7 +67,7 @@ list.Add((Renderer)componentsInChildren[j]);
 }
 for(int k=0;k < list.Count;k++)
 {
-if(list[k])
+if(list[k] && k == num - this.fadeHitCollider.IndexOf(collider)) // only the renderer this entry was taken from
 {
 list[k].material.shader=this.fadeHitShader[num];
 float color=this.fadeHitShaderAlpha[num];

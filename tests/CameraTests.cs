@@ -77,16 +77,26 @@ set Rig MCLOSFade.fadeLayer 256
 object Box at -2.15,4.35,-1.25 layer 8
 add Box BoxCollider
 add Box Renderer
+object Shelf at -2.15,4.35,-1.25 layer 8
+add Shelf BoxCollider
+object Glass parent Shelf
+add Glass Renderer
+set Glass Renderer.material.color 1,1,1,0.5
+object Frame parent Shelf
+add Frame Renderer
 frames 2
 print MC.Camera
 print Box Renderer.material.color
 set Box BoxCollider.enabled false
+set Shelf BoxCollider.enabled false
 frames 1
-print Box Renderer.material.color");
+print Box Renderer.material.color
+print Frame Renderer.material.color");
         Assert.Equal(
             "MC.Camera position (-4.3, 8.7, -2.5) rotation (60.0, 60.0, 0.0) scale (1.0, 1.0, 1.0)\n" +
             "Box Renderer.material.color = RGBA(1.000, 1.000, 1.000, 0.200)\n" +
-            "Box Renderer.material.color = RGBA(1.000, 1.000, 1.000, 1.000)\n", output);
+            "Box Renderer.material.color = RGBA(1.000, 1.000, 1.000, 1.000)\n" +
+            "Frame Renderer.material.color = RGBA(1.000, 1.000, 1.000, 1.000)\n", output);
     }
 
     [Fact]
