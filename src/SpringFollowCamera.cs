@@ -200,11 +200,11 @@ public class SpringFollowCamera : MonoBehaviour {
     }
 	
     public float AngleDistance (float a, float b) {
-        // Both angles are mapped into 0 to 360 before subtracting.
+        // Both angles are mapped into 0 to 360, and the distance is the shorter way round.
         a = Mathf.Repeat(a, 360);
         b = Mathf.Repeat(b, 360);
 		
-        return Mathf.Abs(b - a);
+        return Mathf.Abs(Mathf.DeltaAngle(a, b));
     }
 
     public Vector3 GetCenterOffset() {

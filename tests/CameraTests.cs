@@ -186,6 +186,21 @@ send Cam SetTarget Hero
 frames 100
 print Cam");
         Assert.Equal("Cam position (0.0, 1.0, -4.1) rotation (14.0, 0.0, 0.0) scale (1.0, 1.0, 1.0)\n", output);
+        output = Run.Commands(@"
+object Hero
+add Hero CharacterController
+add Hero ThirdPersonController
+object Cam at 1,1,-4 rot 0,346,0 tag MainCamera
+add Cam Camera
+add Cam SpringFollowCamera
+send Cam SetTarget Hero
+press Fire2
+frames 1
+release Fire2
+frames 100
+print Cam");
+        // Swinging up to the target's yaw 0 from below, snapping ends within 3 degrees, as from above.
+        Assert.Equal("Cam position (0.2, 1.0, -4.0) rotation (14.0, 357.1, 0.0) scale (1.0, 1.0, 1.0)\n", output);
     }
 
     [Fact]
