@@ -65,9 +65,11 @@ for(int j=0;j < Extensions.get_length(componentsInChildren);j++)
 list.Add((Renderer)componentsInChildren[j]);
 }
 }
+// This entry was taken from the renderer at its place among the collider's entries, and restores only that one.
+int own=num - this.fadeHitCollider.IndexOf(collider);
 for(int k=0;k < list.Count;k++)
 {
-if(list[k] && k == num - this.fadeHitCollider.IndexOf(collider)) // only the renderer this entry was taken from
+if(list[k] && k == own)
 {
 list[k].material.shader=this.fadeHitShader[num];
 float color=this.fadeHitShaderAlpha[num];

@@ -200,10 +200,7 @@ public class SpringFollowCamera : MonoBehaviour {
     }
 	
     public float AngleDistance (float a, float b) {
-        // Both angles are mapped into 0 to 360, and the distance is the shorter way round.
-        a = Mathf.Repeat(a, 360);
-        b = Mathf.Repeat(b, 360);
-		
+        // The distance is the shorter way round, whatever turns either angle holds.
         return Mathf.Abs(Mathf.DeltaAngle(a, b));
     }
 
